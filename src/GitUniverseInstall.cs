@@ -1,0 +1,64 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+
+
+namespace RazorAdministrationTool
+{
+  class GitUniverseInstall
+  {
+    public void installUniverse(string theDirectory, string theLocation, string theGroup, string gitAdminEmail, string theClient)
+    {
+
+      ProcessStartInfo processInfo = new ProcessStartInfo();
+      Process process = new Process();
+      string pathToFile = null;
+
+
+
+      processInfo.CreateNoWindow = true;
+      processInfo.RedirectStandardError = true;
+      processInfo.RedirectStandardOutput = true;
+      processInfo.UseShellExecute = false;
+
+      if (OSType.IsLinux == false)
+      {
+        pathToFile = "C:\\\\Program Files\\\\Git\\\\bin\\\\git ";
+      }
+      else
+      {
+        pathToFile = "git";
+      }
+
+      processInfo.FileName = pathToFile;
+
+      pathToFile = " init \"" + (theDirectory + "/" + theLocation + "/" + theClient + theGroup).Replace("\"", "") + "\"";
+
+
+      processInfo.Arguments = pathToFile;
+      process.StartInfo = processInfo;
+      process.Start();
+      process.WaitForExit();
+      string er = process.StandardError.ReadToEnd().ToString();
+      if (!string.IsNullOrEmpty(er))
+      {
+        MessageBox.Show("There was an error when Intitializing the Git Repository." + Environment.NewLine +
+                        "Please delete the Directory created and report this error to Razor Support." + Environment.NewLine
+        + er, "Can not create Git data structure", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        return;
+      }
+
+      string output = process.StandardOutput.ReadToEnd();
+
+      pathToFile = " config --global user.email \"" + (gitAdminEmail + "").Replace("\"", "") + "\"";
+
+      processInfo.Arguments = pathToFile;
+
+      process.Start();
+      process.WaitForExit();
+      er = process.StandardError.ReadToEnd();
+
+      output = process.StandardOutput.ReadToEnd();
+    }
+  }
+}
