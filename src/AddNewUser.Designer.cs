@@ -198,6 +198,7 @@ namespace RazorAdministrationTool
             this.userID.TabIndex = 1;
             this.userID.SelectedIndexChanged += new System.EventHandler(this.userID_SelectedIndexChanged);
             this.userID.TextChanged += new System.EventHandler(this.userID_TextChanged);
+            this.userID.Leave += new System.EventHandler(this.userID_Leave);
             // 
             // AddNewUser
             // 

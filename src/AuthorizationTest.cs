@@ -65,9 +65,9 @@ namespace RazorAdministrationTool
                          MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     DatabaseConnect dbConnectorADUpdate = new DatabaseConnect();
-                    string strAD = "REPLACE INTO Authentication (Mode, LDAPServer, LDAPPort, LDAPContainer) VALUES (";
+                    string strAD = "REPLACE INTO authentication (Mode, LDAPServer, LDAPPort, LDAPContainer) VALUES (";
                     strAD = strAD + "2 , '" + MySqlHelper.EscapeString(theServer) + "', " + thePort + ", '" + MySqlHelper.EscapeString(theOu) + "')";
-                    dbConnectorADUpdate.Update("rz_loginData", strAD);
+                    dbConnectorADUpdate.Update("rz_LoginData", strAD);
                 }
                 
             }
@@ -102,9 +102,9 @@ namespace RazorAdministrationTool
                                      MessageBoxIcon.Question) == DialogResult.Yes)
                                 {
                                     DatabaseConnect dbConnectorADUpdate = new DatabaseConnect();
-                                    string strAD = "REPLACE INTO Authentication (Mode, ActiveDirectoryDomain) VALUES (1, '" + MySqlHelper.EscapeString(adDomain.ToUpper()) + "')";
+                                    string strAD = "REPLACE INTO authentication (Mode, ActiveDirectoryDomain) VALUES (1, '" + MySqlHelper.EscapeString(adDomain.ToUpper()) + "')";
 
-                                    dbConnectorADUpdate.Update("rz_loginData", strAD);
+                                    dbConnectorADUpdate.Update("rz_LoginData", strAD);
                                 }
                             }
                             else

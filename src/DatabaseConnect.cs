@@ -238,6 +238,28 @@ namespace RazorAdministrationTool
       }
 
     }
+    public object Execute(string theDatabase, string theSql, params MySqlParameter[] theParameters)
+    {
+
+      Connect(theDatabase);
+
+      object result = null;
+      if (this.OpenConnection() == true)
+      {
+
+        //create command with the query, its values passed as parameters
+        MySqlCommand cmd = connection.CreateCommand();
+        cmd.CommandText = theSql;
+        cmd.Parameters.AddRange(theParameters);
+
+        result = cmd.ExecuteScalar();
+
+        //close connection
+        connection.Close();
+      }
+      return result;
+
+    }
     public void CreateDatabase(string theSql)
     {
 

@@ -41,7 +41,7 @@ namespace RazorAdministrationTool
         {
             string server = Globals.razorDatabase;
             string username = "razorUser";
-            string password = "<database-password>";
+            string password = "<db-password>";
             string port = Globals.databasePort;
 
             string connectionConfiguration = String.Format( "server={0};port={1};user id={2}; password={3}; charset=utf8; convertzerodatetime=true;", server, port, username, password );

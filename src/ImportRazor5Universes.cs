@@ -67,10 +67,10 @@ namespace RazorAdministrationTool
                         // REPLACE keeps one row per server name if servers is unique, so
                         // re-importing does not add a duplicate host.
                         mysqlCommand = "REPLACE INTO razorHosts (servers) VALUES ('" + serverName + "')";
-                        send.Update("rz_razorUniverses", mysqlCommand);
+                        send.Update("rz_RazorUniverses", mysqlCommand);
                         // The ID is read back by name because REPLACE may delete and reinsert the
                         // row under a new serverID.
-                        importServerId = Convert.ToInt32(send.Select("rz_razorUniverses", "razorHosts", "serverID", "WHERE servers='" + serverName + "'")[0]);
+                        importServerId = Convert.ToInt32(send.Select("rz_RazorUniverses", "razorHosts", "serverID", "WHERE servers='" + serverName + "'")[0]);
                     }
                     mysqlCommand = "REPLACE INTO universes (HostID, Universe, UniverseShortName, type) Values(";
                     mysqlCommand += importServerId + ", '";
@@ -81,7 +81,7 @@ namespace RazorAdministrationTool
                     mysqlCommand += MySqlHelper.EscapeString(insert) + "', ";
                     // Every imported universe is stored with type 2.
                     mysqlCommand += "2)";
-                    send.Insert("rz_razorUniverses", mysqlCommand);
+                    send.Insert("rz_RazorUniverses", mysqlCommand);
 
                 }
             }

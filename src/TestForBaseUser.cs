@@ -81,11 +81,11 @@ namespace RazorAdministrationTool
 
                 // Two accounts are made: '%' matches any client host, the second only the
                 // configured server host.
-                cmd.CommandText = "CREATE USER 'razorUser'@'%' IDENTIFIED BY 'PLACEHOLDER_PASSWORD';";
+                cmd.CommandText = "CREATE USER 'razorUser'@'%' IDENTIFIED BY '<db-password>';";
                 cmd.ExecuteNonQuery();
                 // The server name comes from configuration and is spliced into a quoted SQL
                 // literal, so it is escaped first.
-                cmd.CommandText = "CREATE USER 'razorUser'@'" + MySqlHelper.EscapeString(server) + "' IDENTIFIED BY 'PLACEHOLDER_PASSWORD';";
+                cmd.CommandText = "CREATE USER 'razorUser'@'" + MySqlHelper.EscapeString(server) + "' IDENTIFIED BY '<db-password>';";
                 cmd.ExecuteNonQuery();
 
                 // Users are created before these grants because each GRANT names an account made

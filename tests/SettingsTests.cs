@@ -1,0 +1,144 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RazorAdministrationTool.Tests
+{
+    /// <summary>
+    /// The authorization source, the encryption key and the licence request.
+    /// </summary>
+    public class SettingsTests
+    {
+        private static Ui.Answer ChooseSource(bool ldap)
+        {
+            return Ui.On<SelectAuthorizationSource>(f =>
+            {
+                if (ldap)
+                {
+                    f.AuthLDAP.Checked = true;
+                    Ui.Type(f, "ldapServerName", "localhost");
+                    Ui.Type(f, "LDAPPortNumber", "389");
+                    Ui.Type(f, "DomainOU", "dc=localhost");
+                }
+                else
+                {
+                    f.AuthAD.Checked = true;
+                    Ui.Type(f, "AuthFQDN", "localhost");
+                }
+                Ui.Click(f, "AuthTestButton");
+            });
+        }
+
+        private static Ui.Answer LogIn(string password)
+        {
+            return Ui.On<AuthorizationTest>(f =>
+            {
+                Ui.Type(f, "AuthTestLogin", "razortest");
+                Ui.Type(f, "AuthTestPassword", password);
+                Ui.Click(f, "TestButton");
+            });
+        }
+
+        private static Ui.Answer Leave()
+        {
+            return Ui.On<SelectAuthorizationSource>(f => Ui.Click(f, "AuthExit"));
+        }
+
+        [Fact]
+        public void AnLdapLogInIsRecordedAsTheSourceOnlyWhenItSucceeds()
+        {
+            Db.Ready();
+
+            var messages = Ui.Run(() => Ui.Menu("AuthorizationItem"), ChooseSource(true), LogIn("Wrong#Pass"), Ui.Message(), Ui.Message(), Leave());
+            Assert.Contains("Unable to login", messages[1]);
+            Assert.Empty(Db.Rows("SELECT Mode FROM rz_LoginData.authentication"));
+
+            Ui.Run(() => Ui.Menu("AuthorizationItem"), ChooseSource(true), LogIn("Test#Pass1"), Ui.Message(), Ui.Message(DialogResult.Yes), Leave());
+            Assert.Equal("2|localhost|389|dc=localhost", Db.Rows("SELECT Mode, LDAPServer, LDAPPort, LDAPContainer FROM rz_LoginData.authentication").Single());
+        }
+
+        [Fact]
+        public void AnActiveDirectoryLogInIsRecordedAsTheSourceOnlyWhenItSucceeds()
+        {
+            Db.Ready();
+            Ui.Answer close = Ui.On<AuthorizationTest>(f => Ui.Click(f, "AuthTestCancel"));
+
+            var messages = Ui.Run(() => Ui.Menu("AuthorizationItem"), ChooseSource(false), LogIn("Wrong#Pass"), Ui.Message(), close, Leave());
+            Assert.Contains("Failed to connect", messages[0]);
+            Assert.Empty(Db.Rows("SELECT Mode FROM rz_LoginData.authentication"));
+
+            Ui.Run(() => Ui.Menu("AuthorizationItem"), ChooseSource(false), LogIn("Test#Pass1"), Ui.Message(DialogResult.Yes), close, Leave());
+            Assert.Equal("1|LOCALHOST", Db.Rows("SELECT Mode, ActiveDirectoryDomain FROM rz_LoginData.authentication").Single());
+        }
+
+        private static Ui.Answer SetKey(string strength, string key)
+        {
+            return Ui.On<ConfigureEncryptionParameters>(f =>
+            {
+                Ui.Field<RadioButton>(f, strength).Checked = true;
+                Ui.Type(f, "thePassKey", key);
+                Ui.Click(f, "EncryptInstall");
+            });
+        }
+
+        [Fact]
+        public void TheEncryptionKeyIsStoredOnceAndReplacedOnlyWhenConfirmed()
+        {
+            Db.Ready();
+            string help = null;
+
+            Ui.Run(() => Ui.Menu("EncryptionItem"),
+                Ui.On<ConfigureEncryptionParameters>(f => Ui.Click(f, "EncrytpHelp")),
+                Ui.On<EncryptionHelp>(f =>
+                {
+                    help = Ui.Field<TextBox>(f, "EncryptHelp").Text;
+                    Ui.Click(f, "EncryptHelpClose");
+                }),
+                SetKey("Encrypt128", "Key#0123456789ab"));
+            Assert.Contains("Ultimate Encryption", help);
+            Assert.Equal("1|128|Key#0123456789ab", Db.Rows("SELECT id, EncryptionLength, PassPhrase FROM rz_Licensing.encryption").Single());
+
+            var messages = Ui.Run(() => Ui.Menu("EncryptionItem"),
+                SetKey("Encrypt256", "Key#0123456789abcdefghijklmnopqr"), Ui.Message(DialogResult.Yes), Ui.Message());
+            Assert.Contains("updating the current encryption key", messages[0]);
+            Assert.Equal("1|256|Key#0123456789abcdefghijklmnopqr", Db.Rows("SELECT id, EncryptionLength, PassPhrase FROM rz_Licensing.encryption").Single());
+
+            messages = Ui.Run(() => Ui.Menu("EncryptionItem"),
+                SetKey("Encrypt192", ""), Ui.Message(), Ui.On<ConfigureEncryptionParameters>(f => Ui.Click(f, "EncryptCancel")));
+            Assert.Contains("cannot be empty", messages[0]);
+            Assert.Equal("1|256|Key#0123456789abcdefghijklmnopqr", Db.Rows("SELECT id, EncryptionLength, PassPhrase FROM rz_Licensing.encryption").Single());
+        }
+
+        [Fact]
+        public void ALicenceRequestCarriesThisHostsIdAndTheContactAndIsCopied()
+        {
+            string request = null, clipboard = null;
+
+            Ui.Run(() => Ui.Menu("RequestLicensesItem"), Ui.On<RequestLicenses>(f =>
+            {
+                Ui.Type(f, "RequestCustomer", "Jane Doe");
+                Ui.Type(f, "RequestID", "C-42");
+                Ui.Type(f, "RequestEmail", "jane@example.com");
+                Ui.Type(f, "RequestPhone", "555-0100");
+                Ui.Type(f, "RequestAddress", "1 Main Street");
+                Ui.Click(f, "RequestCopy");
+                request = Ui.Field<TextBox>(f, "ThisRequest").Text;
+                clipboard = Clipboard.GetText();
+                Ui.Click(f, "LicenseRequestCancel");
+            }));
+
+            // The hardware addresses of this host's running interfaces, loopback aside.
+            string[] addresses = Directory.GetDirectories("/sys/class/net")
+                .Where(nic => Path.GetFileName(nic) != "lo" && File.ReadAllText(Path.Combine(nic, "operstate")).Trim() == "up")
+                .Select(nic => File.ReadAllText(Path.Combine(nic, "address")).Trim().Replace(":", "")).ToArray();
+            string hostID = request.Split('\n').Single(line => line.StartsWith("HostID: ")).Substring(8).Trim();
+            Assert.Equal(8, hostID.Length);
+            Assert.Contains(addresses, address => address.EndsWith(hostID));
+            Assert.Contains("Dear Razor Support Team", request);
+            foreach (string line in new[] { "Contact: Jane Doe", "Customer ID:    C-42", "Email:    jane@example.com", "Phone:    555-0100", "Address:  1 Main Street" })
+                Assert.Contains(line, request);
+            Assert.Equal(request.Replace("\r\n", "\n"), clipboard.Replace("\r\n", "\n"));
+        }
+    }
+}
