@@ -72,11 +72,12 @@ namespace RazorAdministrationTool.Tests
             Assert.Equal("1|LOCALHOST", Db.Rows("SELECT Mode, ActiveDirectoryDomain FROM rz_LoginData.authentication").Single());
         }
 
-        private static Ui.Answer SetKey(string strength, string key)
+        private static Ui.Answer SetKey(string key)
         {
             return Ui.On<ConfigureEncryptionParameters>(f =>
             {
-                Ui.Field<RadioButton>(f, strength).Checked = true;
+                // Standard (128 bits) is the one strength that the form enables.
+                Ui.Field<RadioButton>(f, "Encrypt128").Checked = true;
                 Ui.Type(f, "thePassKey", key);
                 Ui.Click(f, "EncryptInstall");
             });
@@ -95,19 +96,17 @@ namespace RazorAdministrationTool.Tests
                     help = Ui.Field<TextBox>(f, "EncryptHelp").Text;
                     Ui.Click(f, "EncryptHelpClose");
                 }),
-                SetKey("Encrypt128", "Key#0123456789ab"));
+                SetKey("Key#0123456789ab"));
             Assert.Contains("Ultimate Encryption", help);
             Assert.Equal("1|128|Key#0123456789ab", Db.Rows("SELECT id, EncryptionLength, PassPhrase FROM rz_Licensing.encryption").Single());
 
-            var messages = Ui.Run(() => Ui.Menu("EncryptionItem"),
-                SetKey("Encrypt256", "Key#0123456789abcdefghijklmnopqr"), Ui.Message(DialogResult.Yes), Ui.Message());
+            var messages = Ui.Run(() => Ui.Menu("EncryptionItem"), SetKey("Key#ba9876543210"), Ui.Message(DialogResult.Yes), Ui.Message());
             Assert.Contains("updating the current encryption key", messages[0]);
-            Assert.Equal("1|256|Key#0123456789abcdefghijklmnopqr", Db.Rows("SELECT id, EncryptionLength, PassPhrase FROM rz_Licensing.encryption").Single());
+            Assert.Equal("1|128|Key#ba9876543210", Db.Rows("SELECT id, EncryptionLength, PassPhrase FROM rz_Licensing.encryption").Single());
 
-            messages = Ui.Run(() => Ui.Menu("EncryptionItem"),
-                SetKey("Encrypt192", ""), Ui.Message(), Ui.On<ConfigureEncryptionParameters>(f => Ui.Click(f, "EncryptCancel")));
+            messages = Ui.Run(() => Ui.Menu("EncryptionItem"), SetKey(""), Ui.Message(), Ui.On<ConfigureEncryptionParameters>(f => Ui.Click(f, "EncryptCancel")));
             Assert.Contains("cannot be empty", messages[0]);
-            Assert.Equal("1|256|Key#0123456789abcdefghijklmnopqr", Db.Rows("SELECT id, EncryptionLength, PassPhrase FROM rz_Licensing.encryption").Single());
+            Assert.Equal("1|128|Key#ba9876543210", Db.Rows("SELECT id, EncryptionLength, PassPhrase FROM rz_Licensing.encryption").Single());
         }
 
         [Fact]

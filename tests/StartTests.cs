@@ -64,7 +64,7 @@ namespace RazorAdministrationTool.Tests
                 Ui.On<MainWindow>(f =>
                 {
                     mainWindowShown = true;
-                    f.Close();
+                    Ui.Field<ToolStripMenuItem>(f, "ExitItem").PerformClick();
                 }));
 
             Assert.Equal("localhost", Globals.razorDatabase);
