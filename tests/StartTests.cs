@@ -71,6 +71,7 @@ namespace RazorAdministrationTool.Tests
             Assert.Equal("3306", Globals.databasePort);
             Assert.Equal(2, Db.Rows("SELECT Host FROM mysql.user WHERE User = 'razorUser'").Count);
             Assert.Equal(8, Db.Rows("SHOW DATABASES LIKE 'rz\\_%'").Count);
+            Assert.Equal(13, Db.Rows("SELECT id FROM rz_CustomConfigurations.attributes WHERE formName = 'standard'").Count);
             Assert.Equal("razoradmin|" + MD5Generator.GetMd5Hash(MD5.Create(), "Admin#2024") + "|Admin|Admin",
                 Db.Rows("SELECT UserID, Passwd, Role, RazorGroup FROM rz_LoginData.userInfo").Single());
             Assert.False(Globals.forceAdmin);
