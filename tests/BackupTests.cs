@@ -13,9 +13,7 @@ namespace RazorAdministrationTool.Tests
         // The destination box opens the folder dialog when clicked.
         private static void ClickDestination(DatabaseBackup form)
         {
-            TextBox destination = Ui.Field<TextBox>(form, "DatabaseStorageLocation");
-            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(destination, new object[] { System.EventArgs.Empty });
+            Ui.Click(Ui.Field<TextBox>(form, "DatabaseStorageLocation"));
         }
 
         [Fact]
@@ -73,8 +71,7 @@ namespace RazorAdministrationTool.Tests
             string file = Path.Combine(folder, "rz_LoginData.sql");
 
             var messages = Ui.Run(() => Ui.Menu("RestoreItem"),
-                Ui.On<DatabaseRestore>(f => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(Ui.Field<TextBox>(f, "RestoreLocation"), new object[] { System.EventArgs.Empty })),
+                Ui.On<DatabaseRestore>(f => Ui.Click(Ui.Field<TextBox>(f, "RestoreLocation"))),
                 Ui.Choose(file),
                 Ui.On<DatabaseRestore>(f => Ui.Click(f, "RestoreStart")),
                 Ui.Message());

@@ -165,6 +165,14 @@ namespace RazorAdministrationTool.Tests
             Field<Button>(form, button).PerformClick();
         }
 
+        /// <summary>
+        /// Clicks a control that is not a button, such as a text box that opens a dialog.
+        /// </summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
         public static void Type(Form form, string control, string text)
         {
             Field<Control>(form, control).Text = text;
