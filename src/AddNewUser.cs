@@ -14,6 +14,7 @@ namespace RazorAdministrationTool
         {
             InitializeComponent();
             ControlBox = false;
+            Globals.updateToExistingUser = 0;
             days.Text = "0";
             days.Enabled = false;
             if (Globals.forceAdmin)

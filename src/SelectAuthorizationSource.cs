@@ -37,15 +37,17 @@ namespace RazorAdministrationTool
 
             if (AuthAD.Checked == true)
             {
-                AuthorizationTest authTest = new AuthorizationTest("ADTest", AuthFQDN.Text, null, 389, null);
-                authTest.ShowDialog();
-                authTest.Close();
+                using (AuthorizationTest authTest = new AuthorizationTest("ADTest", AuthFQDN.Text, null, 389, null))
+                {
+                    authTest.ShowDialog();
+                    authTest.Close();
+                }
             }
             if (AuthLDAP.Checked == true)
             {
-                AuthorizationTest authTest = new AuthorizationTest("LDAPTest", null, ldapServerName.Text,
-                    Convert.ToInt32(LDAPPortNumber.Text), DomainOU.Text);
-                authTest.ShowDialog();
+                using (AuthorizationTest authTest = new AuthorizationTest("LDAPTest", null, ldapServerName.Text,
+                    Convert.ToInt32(LDAPPortNumber.Text), DomainOU.Text))
+                    authTest.ShowDialog();
             }
         }
 

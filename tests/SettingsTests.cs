@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -45,6 +46,16 @@ namespace RazorAdministrationTool.Tests
             return Ui.On<SelectAuthorizationSource>(f => Ui.Click(f, "AuthExit"));
         }
 
+        // Under Mono the finalizer of an undisposed dialog that showed a message ends the process.
+        private static void CollectForms()
+        {
+            for (int i = 0; i < 2; i++)
+            {
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            }
+        }
+
         [Fact]
         public void AnLdapLogInIsRecordedAsTheSourceOnlyWhenItSucceeds()
         {
@@ -56,6 +67,7 @@ namespace RazorAdministrationTool.Tests
 
             Ui.Run(() => Ui.Menu("AuthorizationItem"), ChooseSource(true), LogIn("Test#Pass1"), Ui.Message(), Ui.Message(DialogResult.Yes), Leave());
             Assert.Equal("2|localhost|389|dc=localhost", Db.Rows("SELECT Mode, LDAPServer, LDAPPort, LDAPContainer FROM rz_LoginData.authentication").Single());
+            CollectForms();
         }
 
         [Fact]
@@ -70,6 +82,7 @@ namespace RazorAdministrationTool.Tests
 
             Ui.Run(() => Ui.Menu("AuthorizationItem"), ChooseSource(false), LogIn("Test#Pass1"), Ui.Message(DialogResult.Yes), close, Leave());
             Assert.Equal("1|LOCALHOST", Db.Rows("SELECT Mode, ActiveDirectoryDomain FROM rz_LoginData.authentication").Single());
+            CollectForms();
         }
 
         private static Ui.Answer SetKey(string key)

@@ -76,7 +76,6 @@ namespace RazorAdministrationTool.Tests
             List<string> messages = new List<string>();
             List<string> unexpected = new List<string>();
             List<Exception> failures = new List<Exception>();
-            List<Form> answered = new List<Form>();
             HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             object gate = new object();
             int next = 0, idle = 0;
@@ -101,7 +100,6 @@ namespace RazorAdministrationTool.Tests
                         return;
                     idle = 0;
                     acting = true;
-                    answered.Add(form);
                     if (answer != null)
                         next++;
                     if (IsMessage(form))
@@ -138,9 +136,6 @@ namespace RazorAdministrationTool.Tests
                 lock (gate)
                     done = true;
                 timer.Dispose();
-                // Mono's finalizer of an undisposed form that had an owner can crash the process.
-                foreach (Form form in answered.Where(f => !f.IsDisposed && !f.InvokeRequired))
-                    form.Dispose();
             }
             if (failures.Count > 0)
                 throw new AggregateException(failures);

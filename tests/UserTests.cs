@@ -107,6 +107,11 @@ namespace RazorAdministrationTool.Tests
 
             Ui.Run(() => Ui.Menu("AddUserItem"), update(true));
             Assert.Equal("secondadmin|*LOCKED*", Db.Rows("SELECT UserID, Passwd FROM rz_LoginData.userInfo").Single());
+
+            // The next form opened adds a new user, not an update.
+            Ui.Run(() => Ui.Menu("AddUserItem"), FillUser("developer1", "Good#Pass1", "Good#Pass1", "developers"));
+            Assert.Equal(new[] { "developer1|" + Md5("Good#Pass1") + "|User", "secondadmin|*LOCKED*|Admin" },
+                Db.Rows("SELECT UserID, Passwd, Role FROM rz_LoginData.userInfo ORDER BY UserID"));
         }
 
         [Fact]
