@@ -77,10 +77,22 @@ namespace RazorAdministrationTool
         //======================================================================================
         private void gitAddNewGroup_Click(object sender, EventArgs e)
         {
-            // Prefixes of up to seven characters pass this check.
-            if (groupOnlyIssuePrefix.Text.Length > 7)
+            // Prefixes of up to five characters pass this check, as the issuePrefix column holds.
+            if (groupOnlyIssuePrefix.Text.Length > 5)
             {
-                MessageBox.Show("The Issue Prefix entered is greater than 8 charectors. Please Reenter");
+                MessageBox.Show("The Issue Prefix entered is greater than 5 charectors. Please Reenter");
+                return;
+            }
+
+            if (gitNewGroup.Text == "")
+            {
+                MessageBox.Show("No group name entered");
+                return;
+            }
+
+            if (!groupComplete.Checked && !groupIssuesOnly.Checked && !groupVersionsAndBaselines.Checked)
+            {
+                MessageBox.Show("Please select what the group holds: Complete, Issues Only, or Versions and Baselines.");
                 return;
             }
 
@@ -139,8 +151,7 @@ namespace RazorAdministrationTool
                 string groupValue = MySqlHelper.EscapeString(gitNewGroup.Text);
                 string prefixValue = MySqlHelper.EscapeString(groupOnlyIssuePrefix.Text);
 
-                // This runs for Complete and Issues Only. If no scope radio button is checked,
-                // both this block and the versions block run.
+                // This runs for Complete and Issues Only.
                 if (!groupVersionsAndBaselines.Checked)
                 {
                     // The attributes table is named after the last path segment of the universe.
@@ -283,6 +294,9 @@ namespace RazorAdministrationTool
 
         private void groupOnlyCustomize_CheckedChanged(object sender, EventArgs e)
         {
+            if (!groupOnlyCustomize.Checked)
+                return;
+            ImportFormats.Items.Clear();
             DatabaseConnect dbc = new DatabaseConnect();
             // Each returned row is a comma-joined string, and the second field is the format name.
             // Every non-null row must contain at least one comma, or indexing [1] throws.
@@ -363,6 +377,8 @@ namespace RazorAdministrationTool
             attachIssue.Checked = false;
             changeFiles.Enabled = true;
             attachIssue.Enabled = true;
+            groupOnlyStandard.Enabled = true;
+            groupOnlyCustomize.Enabled = true;
 
             groupOnlyIssuePrefix.Text = "";
             groupOnlyIssuePrefix.Enabled = true;
@@ -375,6 +391,8 @@ namespace RazorAdministrationTool
             attachIssue.Checked = false;
             changeFiles.Enabled = false;
             attachIssue.Enabled = false;
+            groupOnlyStandard.Enabled = true;
+            groupOnlyCustomize.Enabled = true;
 
             groupOnlyIssuePrefix.Text = "";
             groupOnlyIssuePrefix.Enabled = true;
@@ -384,10 +402,12 @@ namespace RazorAdministrationTool
 
         /// <summary>
         /// Versions-only groups write no attributes row, so the issue type and prefix are cleared
-        /// and disabled.
+        /// and disabled; the other scopes enable them again.
         /// </summary>
         private void groupVersionsAndBaselines_CheckedChanged(object sender, EventArgs e)
         {
+            if (!groupVersionsAndBaselines.Checked)
+                return;
             groupOnlyStandard.Checked = false;
             groupOnlyCustomize.Checked = false;
             groupOnlyStandard.Enabled = false;

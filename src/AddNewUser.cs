@@ -72,7 +72,7 @@ namespace RazorAdministrationTool
 
         private void expirePassword_CheckedChanged(object sender, EventArgs e)
         {
-            days.Enabled = true;
+            days.Enabled = expirePassword.Checked;
         }
 
         private void mustChange_CheckedChanged(object sender, EventArgs e)
@@ -104,7 +104,7 @@ namespace RazorAdministrationTool
                 firstPassword.Enabled = true;
                 secondPassword.Enabled = true;
                 expireDays.Enabled = true;
-                days.Enabled = true;
+                days.Enabled = expirePassword.Checked;
                 thisPassword.Enabled = true;
                 repeatPassword.Enabled = true;
             }
@@ -184,7 +184,7 @@ namespace RazorAdministrationTool
                     }
                 }
 
-                if (expirePassword.Checked && days.Text == "")
+                if (expirePassword.Checked && !int.TryParse(days.Text, out _))
                 {
                     MessageBox.Show("Since you've selected to expire this password, you need to enter how long it its active.", "Password Expiration Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     days.BackColor = Color.LightCoral;
@@ -199,7 +199,8 @@ namespace RazorAdministrationTool
             string safeGroup = MySqlHelper.EscapeString(razorGroup.Text);
             //update Database
             string sqlUpdate = null;
-            
+            if (userLocked.Checked)
+                hashedPassword = "*LOCKED*";
             if (Globals.updateToExistingUser == 1)
                 sqlUpdate = "UPDATE userInfo SET ";
             else
@@ -253,11 +254,11 @@ namespace RazorAdministrationTool
 
         private void clearThis_Click(object sender, EventArgs e)
         {
-            days.Clear();
+            days.Text = "0";
             days.Enabled = false;
             expirePassword.Checked = false;
             mustChange.Checked = false;
-            userID.Items.Clear();
+            userID.Text = "";
             userID.BackColor = Color.White;
             firstPassword.Clear();
             secondPassword.Clear();
@@ -322,7 +323,7 @@ namespace RazorAdministrationTool
                     }
                     return;
                 }
-                
+                Globals.updateToExistingUser = 0;
         }
 
         private void userID_SelectedIndexChanged(object sender, EventArgs e)

@@ -44,20 +44,20 @@ namespace RazorAdministrationTool
 
             try
             {
-                LdapConnection connection = new LdapConnection(
-              new LdapDirectoryIdentifier(theServer, thePort));
-                
-                MessageBox.Show("LdapConnection is created successfully.");
-                
-                connection.AuthType = AuthType.Basic;
-                string theUserAccount = "uid=" + login + ", " + theOu;
+                using (LdapConnection connection = new LdapConnection(
+              new LdapDirectoryIdentifier(theServer, thePort)))
+                {
+                    MessageBox.Show("LdapConnection is created successfully.");
 
-                connection.SessionOptions.ProtocolVersion = 3;
+                    connection.AuthType = AuthType.Basic;
+                    string theUserAccount = "uid=" + login + ", " + theOu;
 
-                NetworkCredential nc = new NetworkCredential(theUserAccount, password);
-                                              
-                connection.Bind(nc);
-                connection.Dispose();
+                    connection.SessionOptions.ProtocolVersion = 3;
+
+                    NetworkCredential nc = new NetworkCredential(theUserAccount, password);
+
+                    connection.Bind(nc);
+                }
 
                 if (MessageBox.Show("The Connection was a Success!\n Do you wish to update the Database to use this information?",
                          "AD Autorization Success!",
@@ -113,7 +113,10 @@ namespace RazorAdministrationTool
                                     "Failure to contact domain", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                             }
                         }
-                        catch { }
+                        catch (Exception e)
+                        {
+                            MessageBox.Show("\r\nUnexpected exception occured:\r\n\t" + e.GetType() + ":" + e.Message);
+                        }
                     } // end using
                 }
                 catch

@@ -73,11 +73,11 @@ namespace RazorAdministrationTool
                                                             MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            // Here the check counts characters, not UTF-8 bytes, and it rejects only keys that are
-            // too short. With encryptionLength at 0 any non-empty key passes.
-            if(thePassKey.Text.Length< encryptionLength / 8)
+            // The key must fill the selected strength exactly, counted in UTF-8 bytes as the box
+            // counts it; with no strength selected, encryptionLength is 0 and no key matches.
+            if(System.Text.Encoding.UTF8.GetByteCount(thePassKey.Text) * 8 != encryptionLength)
             {
-                MessageBox.Show("The Passkey length is less than the selected Encryption Length.", "Passkey Length Error",
+                MessageBox.Show("The Passkey length does not match the selected Encryption Length.", "Passkey Length Error",
                                                            MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -157,6 +157,7 @@ namespace RazorAdministrationTool
             // against the old length.
             thePassKey.Text = "";
             thePassKey.Enabled = true;
+            thePassKey.ReadOnly = false;
             thePassKey.BackColor = Color.White;
             KeyCount.Text = "";
             KeyCount.Enabled = true;
@@ -172,6 +173,7 @@ namespace RazorAdministrationTool
             Encrypt256.Checked = false;
             thePassKey.Text = "";
             thePassKey.Enabled = true;
+            thePassKey.ReadOnly = false;
             thePassKey.BackColor = Color.White;
             KeyCount.Text = "";
             KeyCount.Enabled = true;
@@ -184,9 +186,10 @@ namespace RazorAdministrationTool
                 return;
 
             Encrypt128.Checked = false;
-            Encrypt128.Checked = false;
+            Encrypt192.Checked = false;
             thePassKey.Text = "";
             thePassKey.Enabled = true;
+            thePassKey.ReadOnly = false;
             thePassKey.BackColor = Color.White;
             KeyCount.Text = "";
             KeyCount.Enabled = true;

@@ -237,7 +237,7 @@ namespace RazorAdministrationTool
                 theInsert += "('standard', " + formIndex + ", 'State', 'Submitted', '*', 'Assignees Email:') ,";
                 theInsert += "('standard', " + formIndex + ", 'State', 'Submitted', '*', 'Assigned To:') ,";
                 theInsert += "('standard', " + formIndex + ", 'State', 'Submitted', '*', 'Scope:') ,";
-                theInsert += "('standard', " + formIndex + ", 'State', 'Submitted', '*', 'Resoultion:'), ";
+                theInsert += "('standard', " + formIndex + ", 'State', 'Submitted', '*', 'Resolution:'), ";
                 theInsert += "('standard', " + formIndex + ", 'State', 'Rejected', '*', 'Title:'), ";
                 theInsert += "('standard', " + formIndex + ", 'State', 'Rejected', '*', 'Request Type:'), ";
                 theInsert += "('standard', " + formIndex + ", 'State', 'Rejected', '*', 'Priority:'), ";

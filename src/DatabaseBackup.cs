@@ -49,12 +49,11 @@ namespace RazorAdministrationTool
 
         /// <summary>
         /// In "all" mode the text becomes a file path inside the chosen folder, otherwise the
-        /// folder itself. Choosing a mode after picking the folder leaves the text in the other
-        /// mode's shape.
+        /// folder itself. A change of mode empties it, so it is chosen again in the new shape.
         /// </summary>
         private void DatabaseStorageLocation_Click( object sender, EventArgs e )
         {
-            FolderBrowserDialog fbd = new FolderBrowserDialog();
+            using ( FolderBrowserDialog fbd = new FolderBrowserDialog() )
             {
                 if ( fbd.ShowDialog() == DialogResult.OK )
                 {
@@ -235,11 +234,12 @@ namespace RazorAdministrationTool
         }
 
         /// <summary>
-        /// This also fires when the radio button is unchecked, so switching to "all" shows the
-        /// prompt and the selector again.
+        /// This also fires when the radio button is unchecked; switching to "all" returns at once.
         /// </summary>
         private void RazorOnlyDatabases_CheckedChanged( object sender, EventArgs e )
         {
+            if ( !razorOnlyDatabases.Checked )
+                return;
             DatabaseStorageLocation.Enabled = false;
 
             StringBuilder sb = new StringBuilder();
@@ -247,19 +247,23 @@ namespace RazorAdministrationTool
             sb.AppendLine( "This program will overwrite any previous backups stored there." );
             sb.AppendLine( "You can select individual databases or select the all button to back up all databases." );
 
-            // Cancel closes this form, but execution continues and the selector dialog is still
-            // shown.
+            // Cancel closes this form without showing the selector.
             if ( MessageBox.Show( sb.ToString(), "Razor Database Backups only", MessageBoxButtons.OKCancel, MessageBoxIcon.Information ) == DialogResult.Cancel )
+            {
                 Close();
+                return;
+            }
 
-            RazorOnly rzo = new RazorOnly();
-            rzo.ShowDialog();
+            using ( RazorOnly rzo = new RazorOnly() )
+                rzo.ShowDialog();
             DatabaseStorageLocation.Enabled = true;
         }
 
+        // Fires on check and uncheck, so each change of mode empties the destination.
         private void AllDatabases_CheckedChanged( object sender, EventArgs e )
         {
             DatabaseStorageLocation.Enabled = true;
+            DatabaseStorageLocation.Text = "";
         }
         protected override void Dispose( bool disposing )
         {

@@ -26,7 +26,7 @@ namespace RazorAdministrationTool
       user = "razorUser";
       password = "<db-password>";
       port = Globals.databasePort;
-      sslM = "none";
+      sslM = "Preferred";
 
       try
       {
@@ -134,6 +134,7 @@ namespace RazorAdministrationTool
       // Need to be able to connect to a database.  Mysql.DB exists in everyone's base install.
       if (this.OpenConnection() == true)
       {
+        connection.Close();
         return 1;
       }
       return 0;
@@ -317,12 +318,15 @@ namespace RazorAdministrationTool
         {
           while (dataReader.Read())
           {
+            if (x + 1 == thisDatabaseSelect.Length)
+              Array.Resize(ref thisDatabaseSelect, thisDatabaseSelect.Length * 2);
             thisDatabaseSelect[x] = Convert.ToString(dataReader.GetValue(0));
             x++;
           }
 
           dataReader.Close();
         }
+        connection.Close();
       }
       return thisDatabaseSelect;
     }
@@ -344,12 +348,15 @@ namespace RazorAdministrationTool
         {
           while (dataReader.Read())
           {
+            if (x + 1 == thisDatabaseSelect.Length)
+              Array.Resize(ref thisDatabaseSelect, thisDatabaseSelect.Length * 2);
             thisDatabaseSelect[x] = Convert.ToString(dataReader.GetValue(0));
             x++;
           }
 
           dataReader.Close();
         }
+        connection.Close();
       }
 
       return thisDatabaseSelect;
@@ -379,7 +386,7 @@ namespace RazorAdministrationTool
         }
         else
         {
-          cmd.CommandText = "SELECT " + thisColumn + " FROM " + thisDatabase + "." + thisTable + " " + whereClause;
+          cmd.CommandText = "SELECT " + (thisColumn ?? "*") + " FROM " + thisDatabase + "." + thisTable + " " + whereClause;
         }
 
         try
@@ -394,6 +401,9 @@ namespace RazorAdministrationTool
             int x = 0;
             while (dataReader.Read())
             {
+              // Room for this row's values, with a null after them as callers expect.
+              if (x + dataReader.FieldCount >= thisThingSelect.Length)
+                Array.Resize(ref thisThingSelect, thisThingSelect.Length * 2);
 
               if (thisColumn != null)
               {
@@ -418,8 +428,8 @@ namespace RazorAdministrationTool
                     thisThingSelect[x] = thisThingSelect[x] + "," + Convert.ToString(dataReader.GetValue(r));
                   }
                 }
+                x++;
               }
-              x++;
             }
 
             dataReader.Close();
@@ -433,6 +443,7 @@ namespace RazorAdministrationTool
           RazorUniverses.Source = "RazorUniverses";
           RazorUniverses.WriteEntry("Cannot read the database: " + e.Message.ToString());
         }
+        connection.Close();
 
         return thisThingSelect;
       }

@@ -33,12 +33,17 @@ namespace RazorAdministrationTool
         }
 
         /// <summary>
-        /// No check for an empty path here, so the button can be pressed before a file is chosen.
-        /// The server then receives whatever statements the script contains, including any CREATE
-        /// or DROP DATABASE.
+        /// The server receives whatever statements the chosen script contains, including any
+        /// CREATE or DROP DATABASE.
         /// </summary>
         private void RestoreStart_Click( object sender, EventArgs e )
         {
+            if ( String.IsNullOrEmpty( RestoreLocation.Text ) )
+            {
+                MessageBox.Show( "No file selected to restore.", "Please Select a file", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                return;
+            }
+
             string server = Globals.razorDatabase;
             string username = "razorUser";
             string password = "<db-password>";
@@ -77,7 +82,7 @@ namespace RazorAdministrationTool
         /// </summary>
         private void DatabaseResoreLocation_Click( object sender, EventArgs e )
         {
-            OpenFileDialog ofd = new OpenFileDialog();
+            using ( OpenFileDialog ofd = new OpenFileDialog() )
             {
                 ofd.Filter = "sql Files (*.sql)|*.sql";
                 ofd.Title = "Browse for the backup to restore";

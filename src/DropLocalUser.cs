@@ -47,7 +47,7 @@ namespace RazorAdministrationTool
             string uid = UserToDrop.Text;
 
             var dropuid = new DatabaseConnect();
-            dropuid.Delete("rz_LoginData", "userInfo", "WHERE userID='" + MySqlHelper.EscapeString(uid) + "'");
+            dropuid.Delete("rz_LoginData", "userInfo", "WHERE userID='" + MySqlHelper.EscapeString(uid) + "' AND RazorGroup <> 'Admin'");
             this.Close();
         }
 

@@ -23,7 +23,7 @@ namespace RazorAdministrationTool
 
       if (OSType.IsLinux == false)
       {
-        pathToFile = "C:\\\\Program Files\\\\Git\\\\bin\\\\git ";
+        pathToFile = "C:\\\\Program Files\\\\Git\\\\bin\\\\git";
       }
       else
       {
@@ -40,11 +40,13 @@ namespace RazorAdministrationTool
       process.Start();
       process.WaitForExit();
       string er = process.StandardError.ReadToEnd().ToString();
-      if (!string.IsNullOrEmpty(er))
+      // git writes hints and warnings to stderr as well, so only its exit code tells a failure.
+      if (process.ExitCode != 0)
       {
         MessageBox.Show("There was an error when Intitializing the Git Repository." + Environment.NewLine +
                         "Please delete the Directory created and report this error to Razor Support." + Environment.NewLine
         + er, "Can not create Git data structure", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        process.Dispose();
         return;
       }
 
@@ -59,6 +61,10 @@ namespace RazorAdministrationTool
       er = process.StandardError.ReadToEnd();
 
       output = process.StandardOutput.ReadToEnd();
+      if (process.ExitCode != 0)
+        MessageBox.Show("There was an error when setting the Git user email." + Environment.NewLine + er,
+                        "Can not set the Git user email", MessageBoxButtons.OK, MessageBoxIcon.Error);
+      process.Dispose();
     }
   }
 }

@@ -16,7 +16,7 @@ namespace RazorAdministrationTool
             byte[] bfKey = new byte[8] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
             Blowfish crypto = new Blowfish(bfKey);
 
-            var goodRead = File.OpenRead(selectedFileName);
+            using (var goodRead = File.OpenRead(selectedFileName))
 
             while (goodRead.Position != goodRead.Length)
             {
@@ -69,7 +69,7 @@ namespace RazorAdministrationTool
                     if (isItLocked == 1) // is the account locked, if so, lock it
                         passwordStringRead = "*LOCKED*";
                     if(doesExpire ==1)
-                        tempString = tempString.AddDays(HowManyDaysIfSet);
+                        tempString = tempString.AddDays(HowManyDaysLeftUntilExpire);
                     string expireDate = tempString.ToString("yyyy-MM-dd HH:mm:ss");
 
                     var writeData = new DatabaseConnect();
@@ -85,7 +85,6 @@ namespace RazorAdministrationTool
 
                 }
             }
-            goodRead.Close();
         }
 
     }

@@ -34,7 +34,8 @@ namespace RazorAdministrationTool
                 }
             }
 
-            new TestForBaseUser().InitialTest();
+            if (new TestForBaseUser().InitialTest() == 0)
+                return;
             new CreateDatabases().CreateAllDatabasesAndTables();
 
             DatabaseConnect db = new DatabaseConnect();

@@ -18,9 +18,8 @@ namespace RazorAdministrationTool
         private IContainer components;
 
         /// <summary>
-        /// Static, so earlier selections stay for the life of the process. Reopening the dialog
-        /// shows fresh unticked boxes, but the old names remain in the list and are still backed
-        /// up.
+        /// Static, so DatabaseBackup reads it after the dialog closes; each opening starts it
+        /// empty, as its boxes start unticked.
         /// </summary>
         public static List<string> theRazorDatabases = new List<string>();
 
@@ -36,6 +35,7 @@ namespace RazorAdministrationTool
         public RazorOnly()
         {
             InitializeComponent();
+            theRazorDatabases.Clear();
 
 
             string server = Globals.razorDatabase;
@@ -46,8 +46,8 @@ namespace RazorAdministrationTool
             string connectionConfiguration = String.Format( "server={0};port={1};user id={2}; password={3}; charset=utf8; convertzerodatetime=true;", server, port, username, password );
 
             DataTable Database_Names = new DataTable();
-            // Layout in two columns: y steps by 20 from 15, and after passing 140 moves to the
-            // second column at x 250. This gives 7 rows per column, about 14 boxes before they
+            // Layout in columns: y steps by 20 from 15, and after passing 140 moves to the next
+            // column, 245 to the right. This gives 7 rows per column, about 14 boxes before they
             // overflow the group.
             int x = 5;
             int y = 15;
@@ -86,7 +86,7 @@ namespace RazorAdministrationTool
                                 y += step;
                                 if ( y > 140 )
                                 {
-                                    x = 250;
+                                    x += 245;
                                     y = 15;
                                 }
                             }
@@ -148,11 +148,11 @@ namespace RazorAdministrationTool
 
 
         /// <summary>
-        /// Cancel keeps whatever boxes were already ticked, because each tick updated the static
-        /// list straight away.
+        /// Cancel drops the boxes ticked here, which each updated the static list straight away.
         /// </summary>
         private void SingleDatabasesCancel_Click( object sender, EventArgs e )
         {
+            theRazorDatabases.Clear();
             Close();
         }
 

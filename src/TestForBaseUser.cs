@@ -43,6 +43,7 @@ namespace RazorAdministrationTool
                         // Console app
                         Environment.Exit(1);
                     }
+                    return 0;
                 }
                 server = Globals.razorDatabase;
                 port = Globals.databasePort;
@@ -75,7 +76,7 @@ namespace RazorAdministrationTool
                 catch
                 {
                     MessageBox.Show("NO CONNECTIONS");
-
+                    return 0;
                 }
                 DbCommand cmd = conn.CreateCommand();
 
@@ -99,7 +100,8 @@ namespace RazorAdministrationTool
                 cmd.ExecuteNonQuery();
                 conn.Close();
             }
-            // Returns 1 on every path, whether or not the account was created.
+            // Returns 1 once the account was found or made, 0 when it was declined or the root
+            // connection failed.
             return 1;
         }
     }

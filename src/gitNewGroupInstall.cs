@@ -7,7 +7,7 @@ namespace RazorAdministrationTool
     {
         /// <summary>
         /// Runs git init on existingUniverse/theClient, then sets the global user.email for git. A
-        /// failed init shows an error and skips the email step.
+        /// failed init shows an error and skips the email step; a failed email step shows one too.
         /// </summary>
         public void gitNewGroupInstallation(string existingUniverse, string theClient, string adminEmail)
         {
@@ -25,7 +25,7 @@ namespace RazorAdministrationTool
             {
                 // On Windows, git is called by a fixed path under Program Files, so an install
                 // elsewhere is not found.
-                strCommand = "C:\\\\Program Files\\\\Git\\\\bin\\\\git ";
+                strCommand = "C:\\\\Program Files\\\\Git\\\\bin\\\\git";
             }
             theInfo.FileName = strCommand;
             strCommand = " init " + QuoteArgument(existingUniverse + "/" + theClient);
@@ -36,13 +36,14 @@ namespace RazorAdministrationTool
             // that happens.
             theProcess.WaitForExit();
             string theErrorList = theProcess.StandardError.ReadToEnd().ToString();
-            // Any text on stderr counts as a failure, even text that is only a warning.
-            if (!string.IsNullOrEmpty(theErrorList))
+            // git writes hints and warnings to stderr as well, so only its exit code tells a failure.
+            if (theProcess.ExitCode != 0)
             {
                 MessageBox.Show("There was an error when Intitializing the Git Repository." + Environment.NewLine +
                                 "Please delete the Directory created and report this error to Razor Support." + Environment.NewLine +
                                 theErrorList, "Can not create Git data structure",
                                                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
+                theProcess.Dispose();
                 return;
             }
             string theReply = theProcess.StandardOutput.ReadToEnd();
@@ -52,6 +53,10 @@ namespace RazorAdministrationTool
             theProcess.WaitForExit();
             string theError = theProcess.StandardError.ReadToEnd();
             string theOutPut = theProcess.StandardOutput.ReadToEnd();
+            if (theProcess.ExitCode != 0)
+                MessageBox.Show("There was an error when setting the Git user email." + Environment.NewLine + theError,
+                                "Can not set the Git user email", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            theProcess.Dispose();
         }
 
         private static string QuoteArgument(string value)

@@ -105,7 +105,7 @@ namespace RazorAdministrationTool
                  dtab += "ENGINE = InnoDB;";
                  dbConnect.Create( "rz_UniverseAttributes", dtab);
                 // add the deffinition to the database
-                 s = "REPLACE INTO `" + gitUniverseLocation.Text.Replace("`", "``") + "`(GroupName, attributesTable, issuePrefix) VALUES ('";
+                 s = "REPLACE INTO `" + Path.GetFileName(gitUniverseLocation.Text).Replace("`", "``") + "`(GroupName, attributesTable, issuePrefix) VALUES ('";
                  if (IssuesStandardAttributes.Checked)
                  {
                      s += MySqlHelper.EscapeString(gitGroup.Text) + "', 'standard', '" + MySqlHelper.EscapeString(IssuePrefixTextBox.Text) + "')";
@@ -184,8 +184,8 @@ namespace RazorAdministrationTool
         private void GitLocationBrowse_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog GitPathFBDialog = new FolderBrowserDialog();
-            GitPathFBDialog.ShowDialog();
-            gitUniverse.Text = GitPathFBDialog.SelectedPath;
+            if (GitPathFBDialog.ShowDialog() == DialogResult.OK)
+                gitUniverse.Text = GitPathFBDialog.SelectedPath;
         }
 
         private void IssuesImportExisting_CheckedChanged(object sender, EventArgs e)
@@ -193,6 +193,7 @@ namespace RazorAdministrationTool
             // This handler also fires when the radio button is unchecked, and that case loads
             // nothing.
             if (!IssuesImportExisting.Checked) { return; }
+            ImportFormats.Items.Clear();
             DatabaseConnect dbConnect = new DatabaseConnect();
             String[] selectStuff = dbConnect.Select("rz_CustomConfigurations", "formIndexTable", "*", null);
             // Select can return null slots, which are removed before counting the formats.
@@ -237,8 +238,8 @@ namespace RazorAdministrationTool
         private void CustomScriptsBrowse_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog CustomScriptFBDialog = new FolderBrowserDialog();
-            CustomScriptFBDialog.ShowDialog();
-            ScriptLocation.Text = CustomScriptFBDialog.SelectedPath;
+            if (CustomScriptFBDialog.ShowDialog() == DialogResult.OK)
+                ScriptLocation.Text = CustomScriptFBDialog.SelectedPath;
         }
     }
 }
