@@ -406,8 +406,6 @@ namespace RazorAdministrationTool
         /// </summary>
         private void groupVersionsAndBaselines_CheckedChanged(object sender, EventArgs e)
         {
-            if (!groupVersionsAndBaselines.Checked)
-                return;
             groupOnlyStandard.Checked = false;
             groupOnlyCustomize.Checked = false;
             groupOnlyStandard.Enabled = false;

@@ -41,6 +41,45 @@ namespace RazorAdministrationTool.Tests
             Assert.Contains("'developer1', 'it\\'s'", script);
         }
 
+        private static Ui.Answer Tick(string database)
+        {
+            return Ui.On<RazorOnly>(f =>
+            {
+                ((CheckBox)Ui.Field<GroupBox>(f, "SingleDatabases").Controls[database]).Checked = true;
+                Ui.Click(f, "SelecedComplete");
+            });
+        }
+
+        [Fact]
+        public void AChangeOfModeAsksTheDestinationAgainAndOnlyTheLastChoiceIsBackedUp()
+        {
+            Db.Ready();
+            string folder = Db.Folder();
+
+            var messages = Ui.Run(() => Ui.Menu("BackupItem"),
+                Ui.On<DatabaseBackup>(f => Ui.Field<RadioButton>(f, "razorOnlyDatabases").Checked = true),
+                Ui.Message(),
+                Tick("rz_LoginData"),
+                Ui.On<DatabaseBackup>(ClickDestination),
+                Ui.Choose(folder),
+                Ui.On<DatabaseBackup>(f =>
+                {
+                    Ui.Field<RadioButton>(f, "AllDatabases").Checked = true;
+                    Ui.Click(f, "DoBackup");
+                }),
+                Ui.Message(),
+                Ui.On<DatabaseBackup>(f => Ui.Field<RadioButton>(f, "razorOnlyDatabases").Checked = true),
+                Ui.Message(),
+                Tick("rz_Licensing"),
+                Ui.On<DatabaseBackup>(ClickDestination),
+                Ui.Choose(folder),
+                Ui.On<DatabaseBackup>(f => Ui.Click(f, "DoBackup")),
+                Ui.Message());
+
+            Assert.Contains("No directory selected", messages[1]);
+            Assert.Equal(new[] { "rz_Licensing.sql" }, Directory.GetFiles(folder).Select(Path.GetFileName));
+        }
+
         [Fact]
         public void ChosenDatabasesBackUpToAFileEachAndARestoreBringsOneBack()
         {
@@ -71,12 +110,15 @@ namespace RazorAdministrationTool.Tests
             string file = Path.Combine(folder, "rz_LoginData.sql");
 
             var messages = Ui.Run(() => Ui.Menu("RestoreItem"),
+                Ui.On<DatabaseRestore>(f => Ui.Click(f, "RestoreStart")),
+                Ui.Message(),
                 Ui.On<DatabaseRestore>(f => Ui.Click(Ui.Field<TextBox>(f, "RestoreLocation"))),
                 Ui.Choose(file),
                 Ui.On<DatabaseRestore>(f => Ui.Click(f, "RestoreStart")),
                 Ui.Message());
 
-            Assert.Contains("Restore of rz_LoginData.sql is Complete", messages[0]);
+            Assert.Contains("No file selected", messages[0]);
+            Assert.Contains("Restore of rz_LoginData.sql is Complete", messages[1]);
             Assert.Equal(tables, Db.Rows("SHOW TABLES FROM rz_LoginData"));
             Assert.Equal("developer1|hash|developers", Db.Rows("SELECT UserID, Passwd, RazorGroup FROM rz_LoginData.userInfo").Single());
         }

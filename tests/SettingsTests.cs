@@ -11,7 +11,7 @@ namespace RazorAdministrationTool.Tests
     /// </summary>
     public class SettingsTests
     {
-        private static Ui.Answer ChooseSource(bool ldap)
+        private static Ui.Answer ChooseSource(bool ldap, string domain = "localhost")
         {
             return Ui.On<SelectAuthorizationSource>(f =>
             {
@@ -25,7 +25,7 @@ namespace RazorAdministrationTool.Tests
                 else
                 {
                     f.AuthAD.Checked = true;
-                    Ui.Type(f, "AuthFQDN", "localhost");
+                    Ui.Type(f, "AuthFQDN", domain);
                 }
                 Ui.Click(f, "AuthTestButton");
             });
@@ -82,6 +82,11 @@ namespace RazorAdministrationTool.Tests
 
             Ui.Run(() => Ui.Menu("AuthorizationItem"), ChooseSource(false), LogIn("Test#Pass1"), Ui.Message(DialogResult.Yes), close, Leave());
             Assert.Equal("1|LOCALHOST", Db.Rows("SELECT Mode, ActiveDirectoryDomain FROM rz_LoginData.authentication").Single());
+
+            // A domain that cannot be reached is reported, not passed over in silence.
+            messages = Ui.Run(() => Ui.Menu("AuthorizationItem"), ChooseSource(false, "nowhere.invalid"), LogIn("Test#Pass1"), Ui.Message(), close, Leave());
+            Assert.Contains("exception", messages[0]);
+            Assert.Single(Db.Rows("SELECT Mode FROM rz_LoginData.authentication"));
             CollectForms();
         }
 
@@ -120,6 +125,20 @@ namespace RazorAdministrationTool.Tests
             messages = Ui.Run(() => Ui.Menu("EncryptionItem"), SetKey(""), Ui.Message(), Ui.On<ConfigureEncryptionParameters>(f => Ui.Click(f, "EncryptCancel")));
             Assert.Contains("cannot be empty", messages[0]);
             Assert.Equal("1|128|Key#ba9876543210", Db.Rows("SELECT id, EncryptionLength, PassPhrase FROM rz_Licensing.encryption").Single());
+        }
+
+        [Fact]
+        public void AKeyThatDoesNotFillTheChosenStrengthIsRefused()
+        {
+            Db.Ready();
+
+            // Sixteen characters, but seventeen bytes: more than the 128 bits chosen.
+            var messages = Ui.Run(() => Ui.Menu("EncryptionItem"), SetKey("Key#0123456789a\u00e9"), Ui.Message(),
+                Ui.On<ConfigureEncryptionParameters>(f => Ui.Click(f, "EncryptCancel")));
+
+            Assert.Contains("does not match", messages.Single());
+            // Nothing was installed: the table is made only when a key is written.
+            Assert.Empty(Db.Rows("SELECT TABLE_NAME FROM information_schema.TABLES WHERE TABLE_SCHEMA = 'rz_Licensing' AND TABLE_NAME = 'encryption'"));
         }
 
         [Fact]

@@ -72,11 +72,35 @@ namespace RazorAdministrationTool.Tests
             Assert.Equal(2, Db.Rows("SELECT Host FROM mysql.user WHERE User = 'razorUser'").Count);
             Assert.Equal(8, Db.Rows("SHOW DATABASES LIKE 'rz\\_%'").Count);
             Assert.Equal(13, Db.Rows("SELECT id FROM rz_CustomConfigurations.attributes WHERE formName = 'standard'").Count);
+            // Each read-only rule names a seeded field: a label, or a text pane's title and ':'.
+            Assert.Empty(Db.Rows("SELECT theInsensitiveField FROM rz_CustomConfigurations.insensitive WHERE formName = 'standard' AND theInsensitiveField NOT IN " +
+                "(SELECT IF(AttributeType = 'TEXT_PANE', CONCAT(MultiLines, ':'), AttributeLabel) FROM rz_CustomConfigurations.attributes WHERE formName = 'standard')"));
             Assert.Equal("razoradmin|" + MD5Generator.GetMd5Hash(MD5.Create(), "Admin#2024") + "|Admin|Admin",
                 Db.Rows("SELECT UserID, Passwd, Role, RazorGroup FROM rz_LoginData.userInfo").Single());
             Assert.False(Globals.forceAdmin);
             Assert.Equal(1, Globals.logInResult);
             Assert.True(mainWindowShown);
+        }
+
+        [Fact]
+        public void AWrongRootPasswordEndsTheStartWithoutTheAccount()
+        {
+            Db.Empty();
+            Registry.LocalMachine.CreateSubKey(LocationKey + @"\ServerDatabaseLocation").SetValue("ServerDatabase", "localhost");
+            Registry.LocalMachine.CreateSubKey(LocationKey + @"\ServerDatabaseLocation").SetValue("databasePort", "3306");
+
+            var messages = Start(Ui.Message(DialogResult.Yes),
+                Ui.On<DatabaseLogin>(f =>
+                {
+                    f.DatabasePassword.Text = "Wrong#123";
+                    Ui.Click(f, "DatabaseLoginSet");
+                }),
+                Ui.Message());
+
+            Assert.Equal("NO CONNECTIONS", messages[1]);
+            Assert.Empty(Db.Rows("SELECT Host FROM mysql.user WHERE User = 'razorUser'"));
+            Assert.Empty(Db.Rows("SHOW DATABASES LIKE 'rz\\_%'"));
+            Registry.LocalMachine.DeleteSubKeyTree(LocationKey, false);
         }
 
         [Fact]

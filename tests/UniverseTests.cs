@@ -15,11 +15,9 @@ namespace RazorAdministrationTool.Tests
     {
         static UniverseTests()
         {
-            // The code runs git config --global and takes any text on git's stderr as a failure,
-            // so git gets a home of its own with a default branch set.
-            string home = Db.Folder();
-            File.WriteAllText(Path.Combine(home, ".gitconfig"), "[init]\n\tdefaultBranch = main\n");
-            Environment.SetEnvironmentVariable("HOME", home);
+            // The code runs git config --global, so git gets a home of its own. No default branch
+            // is set there, so git init writes its hint about it on stderr.
+            Environment.SetEnvironmentVariable("HOME", Db.Folder());
         }
 
         private static bool IsRepository(string folder)
@@ -32,14 +30,14 @@ namespace RazorAdministrationTool.Tests
             return Db.Rows("SELECT TABLE_NAME FROM information_schema.TABLES WHERE TABLE_SCHEMA = '" + database + "' AND TABLE_NAME = '" + table + "'").Count;
         }
 
-        private static void NewUniverse(string directory, bool customFormat)
+        private static void NewUniverse(string directory, bool customFormat, string location = "Alpha")
         {
             Ui.Run(() => Ui.Menu("NewUniverseItem"),
                 Ui.On<newUniverse>(f => Ui.Click(f, "GitLocationBrowse")),
                 Ui.Choose(directory),
                 Ui.On<newUniverse>(f =>
                 {
-                    Ui.Type(f, "gitUniverseLocation", "Alpha");
+                    Ui.Type(f, "gitUniverseLocation", location);
                     Ui.Type(f, "gitGroup", "Core");
                     f.gitAdminEmail.Text = "admin@example.com";
                     Ui.Type(f, "IssuePrefixTextBox", "CORE");
@@ -73,17 +71,17 @@ namespace RazorAdministrationTool.Tests
         }
 
         [Theory]
-        [InlineData(false, "standard")]
-        [InlineData(true, "customform")]
-        public void ANewUniverseOnADrivePathGetsItsTables(bool customFormat, string format)
+        [InlineData(false, "standard", "Alpha")]
+        [InlineData(true, "customform", "nested/Alpha")]
+        public void ANewUniverseOnADrivePathGetsItsTables(bool customFormat, string format, string location)
         {
             Db.Ready();
             Db.Execute("INSERT INTO rz_CustomConfigurations.formIndexTable (formName) VALUES ('customform')");
             string directory = Path.Combine(Db.Folder(), "D:");
 
-            NewUniverse(directory, customFormat);
+            NewUniverse(directory, customFormat, location);
 
-            Assert.True(IsRepository(Path.Combine(directory, "Alpha", "ISSUES.Core")));
+            Assert.True(IsRepository(Path.Combine(directory, location, "ISSUES.Core")));
             Assert.Equal("Core|" + format + "|CORE", Db.Rows("SELECT GroupName, attributesTable, issuePrefix FROM rz_UniverseAttributes.Alpha").Single());
             Assert.Equal(1, Tables("rz_VersionsMapping", "Core"));
             Assert.Equal("1|0|1|0| ", Db.Rows("SELECT fileMustChange, MustAttachIssue, BaseLineIssueRequired, UseCustomScripts, CustomScriptSource FROM rz_UniverseConfigs.Coreconfiguration").Single());
@@ -119,6 +117,40 @@ namespace RazorAdministrationTool.Tests
             Assert.Equal(versionTables, Tables("rz_VersionsMapping", "Tools"));
             if (versionTables == 1)
                 Assert.Equal("0|1|0|0| ", Db.Rows("SELECT fileMustChange, MustAttachIssue, BaseLineIssueRequired, UseCustomScripts, CustomScriptSource FROM rz_UniverseConfigs.Toolsconfiguration").Single());
+        }
+
+        [Fact]
+        public void AGroupNeedsAScopeAndAPrefixThatFitsAndKeepsItsIssueTypeAfterVersionsOnly()
+        {
+            Db.Ready();
+            string universe = Path.Combine(Db.Folder(), "D:", "Alpha");
+            Directory.CreateDirectory(universe);
+            Db.Execute("INSERT INTO rz_RazorUniverses.universes (hostID, universe, universeShortName, type) VALUES (1, '" + universe + "', 'Alpha', 1)");
+
+            var messages = Ui.Run(() => Ui.Menu("AddGroupItem"),
+                Ui.On<AddGroupToUniverse>(f =>
+                {
+                    Ui.Type(f, "gitNewGroup", "Tools");
+                    Ui.Type(f, "groupOnlyAdminEmail", "admin@example.com");
+                    Ui.Click(f, "gitAddNewGroup");
+                }),
+                Ui.Message(),
+                Ui.On<AddGroupToUniverse>(f =>
+                {
+                    Ui.Field<RadioButton>(f, "groupVersionsAndBaselines").Checked = true;
+                    Ui.Field<RadioButton>(f, "groupComplete").Checked = true;
+                    Assert.True(Ui.Field<RadioButton>(f, "groupOnlyCustomize").Enabled);
+                    Ui.Type(f, "groupOnlyIssuePrefix", "TOOLS1");
+                    Ui.Click(f, "gitAddNewGroup");
+                }),
+                Ui.Message(),
+                Ui.On<AddGroupToUniverse>(f => Ui.Click(f, "cancelNewGroup")));
+
+            Assert.Contains("Complete, Issues Only, or Versions and Baselines", messages[0]);
+            Assert.Contains("Issue Prefix", messages[1]);
+            Assert.Empty(Directory.GetDirectories(universe));
+            Assert.Equal(0, Tables("rz_UniverseAttributes", "Alpha"));
+            Assert.Equal(0, Tables("rz_VersionsMapping", "Tools"));
         }
 
         [Fact]

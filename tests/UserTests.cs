@@ -112,6 +112,45 @@ namespace RazorAdministrationTool.Tests
             Ui.Run(() => Ui.Menu("AddUserItem"), FillUser("developer1", "Good#Pass1", "Good#Pass1", "developers"));
             Assert.Equal(new[] { "developer1|" + Md5("Good#Pass1") + "|User", "secondadmin|*LOCKED*|Admin" },
                 Db.Rows("SELECT UserID, Passwd, Role FROM rz_LoginData.userInfo ORDER BY UserID"));
+
+            // An ID typed over one that was being updated, and that no user has, is added.
+            Ui.Run(() => Ui.Menu("AddUserItem"), update(false)[0], Ui.Message(DialogResult.Yes), Ui.On<AddNewUser>(f =>
+            {
+                ComboBox userID = Ui.Field<ComboBox>(f, "userID");
+                userID.Focus();
+                userID.Text = "developer2";
+                Ui.Field<TextBox>(f, "firstPassword").Focus();
+            }), FillUser("developer2", "Good#Pass2", "Good#Pass2", "developers"));
+            Assert.Equal(new[] { "developer1|User", "developer2|User", "secondadmin|Admin" },
+                Db.Rows("SELECT UserID, Role FROM rz_LoginData.userInfo ORDER BY UserID"));
+        }
+
+        [Fact]
+        public void ExpiryDaysMustBeANumberAndALockedNewUserIsStoredLocked()
+        {
+            Db.Ready();
+
+            var messages = Ui.Run(() => Ui.Menu("AddUserItem"),
+                Ui.On<AddNewUser>(f =>
+                {
+                    Ui.Field<CheckBox>(f, "expirePassword").Checked = true;
+                    Ui.Type(f, "days", "ten");
+                }),
+                FillUser("developer1", "Good#Pass1", "Good#Pass1", "developers"),
+                Ui.Message(),
+                // Clear leaves the form as it opened, with no expiry.
+                Ui.On<AddNewUser>(f => Ui.Click(f, "clearThis")),
+                FillUser("developer1", "Good#Pass1", "Good#Pass1", "developers"));
+            Assert.Contains("expire this password", messages[0]);
+            Assert.Equal("developer1|0|0", Db.Rows("SELECT UserID, DoesPasswordExpire, HowManyDaysIfSetToExpire FROM rz_LoginData.userInfo").Single());
+
+            Ui.Run(() => Ui.Menu("AddUserItem"), Ui.On<AddNewUser>(f =>
+            {
+                Ui.Type(f, "userID", "locked001");
+                Ui.Field<CheckBox>(f, "userLocked").Checked = true;
+                Ui.Click(f, "done");
+            }));
+            Assert.Equal("*LOCKED*", Db.Rows("SELECT Passwd FROM rz_LoginData.userInfo WHERE UserID = 'locked001'").Single());
         }
 
         [Fact]
@@ -132,7 +171,7 @@ namespace RazorAdministrationTool.Tests
         /// <summary>
         /// One record of a version-5 password file.
         /// </summary>
-        private static byte[] Record(string user, string password, string group, int expires, int locked, int days)
+        private static byte[] Record(string user, string password, string group, int expires, int locked, int days, int daysLeft)
         {
             BlowfishEngine cipher = new BlowfishEngine();
             cipher.Init(true, new KeyParameter(new byte[8]));
@@ -146,7 +185,7 @@ namespace RazorAdministrationTool.Tests
             BitConverter.GetBytes(expires).CopyTo(record, 48);
             BitConverter.GetBytes(locked).CopyTo(record, 52);
             BitConverter.GetBytes(days).CopyTo(record, 56);
-            BitConverter.GetBytes(days).CopyTo(record, 60);
+            BitConverter.GetBytes(daysLeft).CopyTo(record, 60);
             return record;
         }
 
@@ -155,15 +194,16 @@ namespace RazorAdministrationTool.Tests
         {
             Db.Ready();
             string file = Path.Combine(Db.Folder(), "passwd");
-            File.WriteAllBytes(file, Record("locked01", "Secret#1", "testers", 0, 1, 0)
-                .Concat(Record("expire01", "Secret#2", "testers", 1, 0, 30)).ToArray());
+            File.WriteAllBytes(file, Record("locked01", "Secret#1", "testers", 0, 1, 0, 0)
+                .Concat(Record("expire01", "Secret#2", "testers", 1, 0, 30, 12)).ToArray());
 
             Ui.Run(() => Ui.Menu("ImportPasswordsItem"), Ui.Choose(file));
 
-            string inThirtyDays = DateTime.Now.AddDays(30).ToString("yyyy-MM-dd");
+            // The expiry date is as many days away as the file says are left.
+            string inTwelveDays = DateTime.Now.AddDays(12).ToString("yyyy-MM-dd");
             Assert.Equal(new[]
             {
-                "expire01|" + Md5("Secret#2") + "|1|30|" + inThirtyDays + "|User|testers",
+                "expire01|" + Md5("Secret#2") + "|1|30|" + inTwelveDays + "|User|testers",
                 "locked01|*LOCKED*|0|0|" + DateTime.Now.ToString("yyyy-MM-dd") + "|User|testers"
             }, Db.Rows("SELECT UserID, Passwd, DoesPasswordExpire, HowManyDaysIfSetToExpire, DATE_FORMAT(ExpireDate, '%Y-%m-%d'), Role, RazorGroup FROM rz_LoginData.userInfo ORDER BY UserID"));
 
