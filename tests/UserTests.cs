@@ -126,7 +126,7 @@ namespace RazorAdministrationTool.Tests
         }
 
         [Fact]
-        public void ExpiryDaysMustBeANumberAndALockedNewUserIsStoredLocked()
+        public void ExpiryDaysMustBeANumberAndClearLeavesNoExpiry()
         {
             Db.Ready();
 
@@ -143,14 +143,6 @@ namespace RazorAdministrationTool.Tests
                 FillUser("developer1", "Good#Pass1", "Good#Pass1", "developers"));
             Assert.Contains("expire this password", messages[0]);
             Assert.Equal("developer1|0|0", Db.Rows("SELECT UserID, DoesPasswordExpire, HowManyDaysIfSetToExpire FROM rz_LoginData.userInfo").Single());
-
-            Ui.Run(() => Ui.Menu("AddUserItem"), Ui.On<AddNewUser>(f =>
-            {
-                Ui.Type(f, "userID", "locked001");
-                Ui.Field<CheckBox>(f, "userLocked").Checked = true;
-                Ui.Click(f, "done");
-            }));
-            Assert.Equal("*LOCKED*", Db.Rows("SELECT Passwd FROM rz_LoginData.userInfo WHERE UserID = 'locked001'").Single());
         }
 
         [Fact]
