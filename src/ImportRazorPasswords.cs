@@ -17,7 +17,6 @@ namespace RazorAdministrationTool
             Blowfish crypto = new Blowfish(bfKey);
 
             using (var goodRead = File.OpenRead(selectedFileName))
-
             while (goodRead.Position != goodRead.Length)
             {
                 byte[] wholeUserName = new byte[16];
