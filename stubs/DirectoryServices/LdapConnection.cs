@@ -1,6 +1,8 @@
 // Stand-in for System.DirectoryServices.Protocols, whose Mono build throws
-// NotImplementedException: an LDAP simple bind handed on to Mono's Novell.Directory.Ldap.
+// NotImplementedException: an LDAP simple bind.
+using System.IO;
 using System.Net;
+using System.Net.Sockets;
 
 namespace System.DirectoryServices.Protocols
 {
@@ -36,7 +38,6 @@ namespace System.DirectoryServices.Protocols
     public class LdapConnection : IDisposable
     {
         private readonly LdapDirectoryIdentifier identifier;
-        private readonly Novell.Directory.Ldap.LdapConnection connection = new Novell.Directory.Ldap.LdapConnection();
 
         public LdapConnection(LdapDirectoryIdentifier identifier)
         {
@@ -53,22 +54,22 @@ namespace System.DirectoryServices.Protocols
         /// </summary>
         public void Bind(NetworkCredential credential)
         {
+            int result;
             try
             {
-                if (!connection.Connected)
-                    connection.Connect(identifier.Server, identifier.Port);
-                connection.Bind(SessionOptions.ProtocolVersion, credential.UserName, credential.Password);
+                result = SimpleBind.Result(identifier.Server, identifier.Port, SessionOptions.ProtocolVersion, credential.UserName, credential.Password);
             }
-            catch (Novell.Directory.Ldap.LdapException e)
+            catch (Exception e) when (e is SocketException || e is IOException)
             {
                 throw new LdapException(e.Message);
             }
+            if (result != 0)
+                throw new LdapException(result == 49 ? "The supplied credential is invalid." : "The server refused the bind with LDAP result code " + result + ".");
         }
 
+        // Each bind opens and closes its own connection.
         public void Dispose()
         {
-            if (connection.Connected)
-                connection.Disconnect();
         }
     }
 }

@@ -2,7 +2,6 @@
 // domain is a sign-in service that is not rebuilt here: the domain name names an LDAP server on
 // port 389, and credentials are checked by a simple bind as uid=<user>,dc=<each part of the name>.
 using System.Linq;
-using Novell.Directory.Ldap;
 
 namespace System.DirectoryServices.AccountManagement
 {
@@ -25,21 +24,7 @@ namespace System.DirectoryServices.AccountManagement
         /// </summary>
         public bool ValidateCredentials(string userName, string password)
         {
-            LdapConnection connection = new LdapConnection();
-            connection.Connect(name, 389);
-            try
-            {
-                connection.Bind(LdapConnection.Ldap_V3, "uid=" + userName + "," + string.Join(",", name.Split('.').Select(part => "dc=" + part)), password);
-                return true;
-            }
-            catch (LdapException)
-            {
-                return false;
-            }
-            finally
-            {
-                connection.Disconnect();
-            }
+            return SimpleBind.Result(name, 389, 3, "uid=" + userName + "," + string.Join(",", name.Split('.').Select(part => "dc=" + part)), password) == 0;
         }
 
         public void Dispose()
