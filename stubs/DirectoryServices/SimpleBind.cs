@@ -25,11 +25,13 @@ namespace System.DirectoryServices
 
                 MemoryStream reply = new MemoryStream(Value(stream));
                 Value(reply); // the message ID
-                byte[] resultCode = Value(new MemoryStream(Value(reply)));
+                int resultCode = 0;
+                foreach (byte octet in Value(new MemoryStream(Value(reply))))
+                    resultCode = (resultCode << 8) | octet;
 
                 byte[] unbind = Tlv(0x30, Tlv(0x02, new byte[] { 2 }), new byte[] { 0x42, 0 });
                 stream.Write(unbind, 0, unbind.Length);
-                return resultCode[resultCode.Length - 1];
+                return resultCode;
             }
         }
 
@@ -60,14 +62,8 @@ namespace System.DirectoryServices
                     length = (length << 8) | ReadByte(stream);
             }
             byte[] value = new byte[length];
-            int read = 0;
-            while (read < length)
-            {
-                int count = stream.Read(value, read, length - read);
-                if (count <= 0)
-                    throw new IOException("The LDAP server closed the connection.");
-                read += count;
-            }
+            for (int i = 0; i < length; i++)
+                value[i] = (byte)ReadByte(stream);
             return value;
         }
 
