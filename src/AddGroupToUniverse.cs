@@ -236,39 +236,39 @@ namespace RazorAdministrationTool
 
                     // The four rule flags are stored as 0 or 1, and the script source goes last.
                     strInsert = "REPLACE INTO `" + groupTable + "configuration` (FileMustChange, MustAttachIssue,  BaseLineIssueRequired, UseCustomScripts, CustomScriptSource) VALUES (";
-                    int Boxes1 = 0;
-                    int Boxes2 = 0;
-                    int Boxes3 = 0;
-                    int Boxes4 = 0;
+                    int fileMustChange = 0;
+                    int mustAttachIssue = 0;
+                    int baseLineIssueRequired = 0;
+                    int useCustomScripts = 0;
                     // When custom scripts are off, the stored source stays a single space.
-                    string Boxes5 = " ";
+                    string customScriptSource = " ";
 
                     if (changeFiles.Checked)
                     {
-                        Boxes1 = 1;
+                        fileMustChange = 1;
                     }
 
                     if (attachIssue.Checked)
                     {
-                        Boxes2 = 1;
+                        mustAttachIssue = 1;
                     }
 
                     if (BaseLineAttachIssue.Checked)
                     {
-                        Boxes3 = 1;
+                        baseLineIssueRequired = 1;
                     }
 
                     if (CustomScriptsEnable.Checked)
                     {
-                        Boxes4 = 1;
-                        Boxes5 = this.ScriptLocation.Text.Trim();
+                        useCustomScripts = 1;
+                        customScriptSource = this.ScriptLocation.Text.Trim();
                         // Backslashes are turned into forward slashes. For example, "C:\scripts\x"
                         // is stored as "C:/scripts/x".
-                        Boxes5 = Boxes5.Replace(@"\", "/");
+                        customScriptSource = customScriptSource.Replace(@"\", "/");
 
                     }
 
-                    strInsert = strInsert + Boxes1 + ", " + Boxes2 + ", " + Boxes3 + ", " + Boxes4 + ", '" + MySqlHelper.EscapeString(Boxes5) + "');";
+                    strInsert = strInsert + fileMustChange + ", " + mustAttachIssue + ", " + baseLineIssueRequired + ", " + useCustomScripts + ", '" + MySqlHelper.EscapeString(customScriptSource) + "');";
                     dbc.Insert("rz_UniverseConfigs", strInsert);
 
                 }
@@ -308,8 +308,8 @@ namespace RazorAdministrationTool
             {
                 foreach (string entry in theseNames)
                 {
-                    string[] tempStr = entry.Split(',');
-                    ImportFormats.Items.Add(tempStr[1]);
+                    string[] fields = entry.Split(',');
+                    ImportFormats.Items.Add(fields[1]);
                 }
 
                 ImportFormats.Enabled = true;
@@ -358,9 +358,7 @@ namespace RazorAdministrationTool
                 if (entry == null)
                 { break; }
 
-                string OutputDirTEMP = Path.GetFileName(entry);
-
-                groupAddCombo.Items.Add(OutputDirTEMP);
+                groupAddCombo.Items.Add(Path.GetFileName(entry));
             }
 
             // Setting the index raises SelectedIndexChanged, which already stores the first
@@ -443,11 +441,11 @@ namespace RazorAdministrationTool
 
         private void CustomScriptsBrowse_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog temp = new FolderBrowserDialog();
+            FolderBrowserDialog scriptFolder = new FolderBrowserDialog();
             // If the dialog is cancelled, SelectedPath is empty on this new instance, and the
             // location is cleared.
-            temp.ShowDialog();
-            this.ScriptLocation.Text = temp.SelectedPath;
+            scriptFolder.ShowDialog();
+            this.ScriptLocation.Text = scriptFolder.SelectedPath;
         }
 
         protected override void Dispose(bool disposing)

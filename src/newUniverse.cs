@@ -56,38 +56,38 @@ namespace RazorAdministrationTool
 
             DatabaseConnect dbConnect = new DatabaseConnect();
             String ServerName = Dns.GetHostName();
-            String[] selectStuff = dbConnect.Select("rz_RazorUniverses", "razorHosts", "servers", "WHERE servers='" + MySqlHelper.EscapeString(ServerName) + "'");
+            String[] hostRows = dbConnect.Select("rz_RazorUniverses", "razorHosts", "servers", "WHERE servers='" + MySqlHelper.EscapeString(ServerName) + "'");
 
-            string s;
+            string sql;
             // A null first entry means no row matched, so the host is registered before the
             // universe row refers to it.
-            if (selectStuff[0] == null) // Add host
+            if (hostRows[0] == null) // Add host
             {
-                s = "REPLACE INTO razorHosts (servers) VALUES ('" + MySqlHelper.EscapeString(ServerName) + "')";
-                dbConnect.Update("rz_RazorUniverses", s);
+                sql = "REPLACE INTO razorHosts (servers) VALUES ('" + MySqlHelper.EscapeString(ServerName) + "')";
+                dbConnect.Update("rz_RazorUniverses", sql);
             }
             // update our select to get the right hostID
-            selectStuff = dbConnect.Select("rz_RazorUniverses", "razorHosts", "serverID", "WHERE servers='" + MySqlHelper.EscapeString(ServerName) + "'");
+            hostRows = dbConnect.Select("rz_RazorUniverses", "razorHosts", "serverID", "WHERE servers='" + MySqlHelper.EscapeString(ServerName) + "'");
 
             // place the new Universe onto our list of universes
-            s = "REPLACE INTO universes (hostID, universe, universeShortName, type) VALUES (";
+            sql = "REPLACE INTO universes (hostID, universe, universeShortName, type) VALUES (";
             // This is the serverID from the second select. The universe row depends on the host
             // row existing by this point.
-            s += Convert.ToInt32(selectStuff[0]) + ", ";
+            sql += Convert.ToInt32(hostRows[0]) + ", ";
             // add extra forward slash to end of path if  one already doesnt exist
             if (Path.GetDirectoryName(gitUniverse.Text) == null)
             {
-                s += "'" + MySqlHelper.EscapeString(gitUniverse.Text.Replace("\\", "/") + gitUniverseLocation.Text) + "', ";
+                sql += "'" + MySqlHelper.EscapeString(gitUniverse.Text.Replace("\\", "/") + gitUniverseLocation.Text) + "', ";
             }
             else
             {
-                s += "'" + MySqlHelper.EscapeString(gitUniverse.Text.Replace("\\", "/") + "/" + gitUniverseLocation.Text) + "', ";
+                sql += "'" + MySqlHelper.EscapeString(gitUniverse.Text.Replace("\\", "/") + "/" + gitUniverseLocation.Text) + "', ";
             }
-            s += "'" + MySqlHelper.EscapeString(gitUniverseLocation.Text) + "', ";
+            sql += "'" + MySqlHelper.EscapeString(gitUniverseLocation.Text) + "', ";
             // Type 1 is the value this form writes for every universe it creates.
-            s += "1 )";
+            sql += "1 )";
 
-            dbConnect.Update("rz_RazorUniverses", s);
+            dbConnect.Update("rz_RazorUniverses", sql);
 
             // The universe tables are only created when the directory holds a drive colon. Other
             // paths get the folders, repositories and universe row but no tables.
@@ -105,16 +105,16 @@ namespace RazorAdministrationTool
                  dtab += "ENGINE = InnoDB;";
                  dbConnect.Create( "rz_UniverseAttributes", dtab);
                 // add the deffinition to the database
-                 s = "REPLACE INTO `" + Path.GetFileName(gitUniverseLocation.Text).Replace("`", "``") + "`(GroupName, attributesTable, issuePrefix) VALUES ('";
+                 sql = "REPLACE INTO `" + Path.GetFileName(gitUniverseLocation.Text).Replace("`", "``") + "`(GroupName, attributesTable, issuePrefix) VALUES ('";
                  if (IssuesStandardAttributes.Checked)
                  {
-                     s += MySqlHelper.EscapeString(gitGroup.Text) + "', 'standard', '" + MySqlHelper.EscapeString(IssuePrefixTextBox.Text) + "')";
+                     sql += MySqlHelper.EscapeString(gitGroup.Text) + "', 'standard', '" + MySqlHelper.EscapeString(IssuePrefixTextBox.Text) + "')";
                  }
                  else
                  {
-                     s += MySqlHelper.EscapeString(gitGroup.Text) + "', '" + MySqlHelper.EscapeString(Convert.ToString(ImportFormats.SelectedItem)) + "', '" + MySqlHelper.EscapeString(IssuePrefixTextBox.Text) + "')";
+                     sql += MySqlHelper.EscapeString(gitGroup.Text) + "', '" + MySqlHelper.EscapeString(Convert.ToString(ImportFormats.SelectedItem)) + "', '" + MySqlHelper.EscapeString(IssuePrefixTextBox.Text) + "')";
                  }
-                dbConnect.Insert("rz_UniverseAttributes", s);
+                dbConnect.Insert("rz_UniverseAttributes", sql);
 
                 // define columns for our group in the universe
                 dtab = "CREATE TABLE IF NOT EXISTS `" + gitGroup.Text.Replace("`", "``") + "` (";
@@ -152,24 +152,24 @@ namespace RazorAdministrationTool
                 dbConnect.Create( "rz_UniverseConfigs", dtab);
 
                 // add the deffinition to the database
-                s = "REPLACE INTO `" + gitGroup.Text.Replace("`", "``") + "configuration` (FileMustChange, MustAttachIssue, BaseLineIssueRequired, UseCustomScripts, CustomScriptSource) VALUES (";
+                sql = "REPLACE INTO `" + gitGroup.Text.Replace("`", "``") + "configuration` (FileMustChange, MustAttachIssue, BaseLineIssueRequired, UseCustomScripts, CustomScriptSource) VALUES (";
                 // Each rule is stored as 0 or 1 from its checkbox.
-                int fc = 0, ai = 0, bi = 0, uc = 0;
+                int fileMustChange = 0, mustAttachIssue = 0, baseLineIssueRequired = 0, useCustomScripts = 0;
                 // When custom scripts are off, a single space is stored as the script source.
-                string cs = " ";
-                if (FilesMustChange.Checked) { fc = 1; }
-                if (MustAttachIssues.Checked) { ai = 1; }
-                if (BaseLineIssues.Checked) { bi = 1; }
+                string customScriptSource = " ";
+                if (FilesMustChange.Checked) { fileMustChange = 1; }
+                if (MustAttachIssues.Checked) { mustAttachIssue = 1; }
+                if (BaseLineIssues.Checked) { baseLineIssueRequired = 1; }
                 if (CustomScriptsEnable.Checked) 
                 { 
-                    uc = 1; 
-                    cs = ScriptLocation.Text.Trim();
+                    useCustomScripts = 1; 
+                    customScriptSource = ScriptLocation.Text.Trim();
                     // Backslashes become forward slashes, matching the form used for the universe
                     // path.
-                    cs = cs.Replace("\\", "/");
+                    customScriptSource = customScriptSource.Replace("\\", "/");
                 }
-                s += fc + ", " + ai + ", " + bi + ", " + uc + ", '" + MySqlHelper.EscapeString(cs) +"');" ;
-                dbConnect.Insert("rz_UniverseConfigs", s);
+                sql += fileMustChange + ", " + mustAttachIssue + ", " + baseLineIssueRequired + ", " + useCustomScripts + ", '" + MySqlHelper.EscapeString(customScriptSource) +"');" ;
+                dbConnect.Insert("rz_UniverseConfigs", sql);
             }
             // Close is reached only if every step above succeeded. An exception leaves the form
             // open, with any folders and rows already made still in place.
@@ -195,12 +195,12 @@ namespace RazorAdministrationTool
             if (!IssuesImportExisting.Checked) { return; }
             ImportFormats.Items.Clear();
             DatabaseConnect dbConnect = new DatabaseConnect();
-            String[] selectStuff = dbConnect.Select("rz_CustomConfigurations", "formIndexTable", "*", null);
+            String[] formRows = dbConnect.Select("rz_CustomConfigurations", "formIndexTable", "*", null);
             // Select can return null slots, which are removed before counting the formats.
-            selectStuff = selectStuff.Where(c => c != null).ToArray();  // remove any nulls fromo returned array
-            if (selectStuff.Length > 0)
+            formRows = formRows.Where(c => c != null).ToArray();  // remove any nulls fromo returned array
+            if (formRows.Length > 0)
             {
-                foreach (string item in selectStuff)
+                foreach (string item in formRows)
                 {
                     // Each row comes back comma-joined, and its second field is the format name
                     // listed. A row must have at least two fields.
