@@ -57,7 +57,7 @@ namespace RazorAdministrationTool
             {
                 if ( fbd.ShowDialog() == DialogResult.OK )
                 {
-                    if ( fbd.SelectedPath.ToString() == null )
+                    if ( fbd.SelectedPath == null )
                     {
                         MessageBox.Show( "No directory selected", "Please Select a Directory", MessageBoxButtons.OK, MessageBoxIcon.Error );
                         return;
@@ -66,9 +66,9 @@ namespace RazorAdministrationTool
                     // DoBackup_Click reads this text differently per mode: as a file whose
                     // directory holds the temporary per-database scripts, or as a folder.
                     if ( AllDatabases.Checked == true )
-                        DatabaseStorageLocation.Text = fbd.SelectedPath.ToString() + "/AllRazorDatabases.sql";
+                        DatabaseStorageLocation.Text = fbd.SelectedPath + "/AllRazorDatabases.sql";
                     else                        
-                        DatabaseStorageLocation.Text = fbd.SelectedPath.ToString();
+                        DatabaseStorageLocation.Text = fbd.SelectedPath;
                 }
                 else
                     Close();
@@ -198,8 +198,6 @@ namespace RazorAdministrationTool
                 string port = Globals.databasePort;
 
                 string connectionConfiguration = String.Format( "server={0};port={1};user id={2}; password={3}; charset=utf8; convertzerodatetime=true;", server, port, username, password );
-
-                DataTable Razor_Database_Names = new DataTable();
 
                 using ( MySqlConnection conn = new MySqlConnection( connectionConfiguration ) )
                 {

@@ -38,7 +38,7 @@ namespace RazorAdministrationTool
         EventLog RazorDatabase;
         RazorDatabase = new EventLog();
         RazorDatabase.Source = "RazorDatabases";
-        RazorDatabase.WriteEntry("Cannot Connect to Database: " + ex.Message.ToString());
+        RazorDatabase.WriteEntry("Cannot Connect to Database: " + ex.Message);
       }
 
     }
@@ -60,7 +60,7 @@ namespace RazorAdministrationTool
         EventLog RazorDatabase;
         RazorDatabase = new EventLog();
         RazorDatabase.Source = "RazorDatabases";
-        RazorDatabase.WriteEntry("Cant Connect to Database: " + ex.Message.ToString());
+        RazorDatabase.WriteEntry("Cant Connect to Database: " + ex.Message);
       }
 
     }
@@ -441,7 +441,7 @@ namespace RazorAdministrationTool
           EventLog RazorUniverses;
           RazorUniverses = new EventLog();
           RazorUniverses.Source = "RazorUniverses";
-          RazorUniverses.WriteEntry("Cannot read the database: " + e.Message.ToString());
+          RazorUniverses.WriteEntry("Cannot read the database: " + e.Message);
         }
         connection.Close();
 

@@ -59,7 +59,7 @@ namespace RazorAdministrationTool
         protected override void OnBeforeInstall(IDictionary savedState)
         {
             base.OnBeforeInstall(savedState);
-            string sendmessage = (Context.Parameters["INSTALLMARIADB"]);
+            string sendmessage = Context.Parameters["INSTALLMARIADB"];
             if (Context.Parameters["INSTALLGIT"].Contains("1"))
             {
 
@@ -95,7 +95,7 @@ namespace RazorAdministrationTool
                     string fileLocationAndName = fileDialog.FileName;
                     string fileLocation = System.IO.Path.GetDirectoryName(fileLocationAndName);
                     fileLocationAndName = System.IO.Path.GetFileName(fileLocationAndName);
-                    Process process = new Process() { StartInfo = { FileName = ("msiexec"), WorkingDirectory = fileLocation, Arguments = " /i \"" + fileLocationAndName + "\" ADDLOCAL=ALL REMOVE=HeidiSQL /norestart" } };
+                    Process process = new Process() { StartInfo = { FileName = "msiexec", WorkingDirectory = fileLocation, Arguments = " /i \"" + fileLocationAndName + "\" ADDLOCAL=ALL REMOVE=HeidiSQL /norestart" } };
                     process.Start();
                 }
             }
@@ -103,8 +103,8 @@ namespace RazorAdministrationTool
 
         protected override void OnAfterInstall(System.Collections.IDictionary savedState)
         {
-            string svr = (Context.Parameters["DATABASESERVER"]);
-            string bms = (Context.Parameters["DATABASEPORT"]);
+            string svr = Context.Parameters["DATABASESERVER"];
+            string bms = Context.Parameters["DATABASEPORT"];
 
             base.OnAfterInstall(savedState);
             RegistryKey key, registryDBLocation;

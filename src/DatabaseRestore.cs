@@ -51,8 +51,6 @@ namespace RazorAdministrationTool
 
             string connectionConfiguration = String.Format( "server={0};port={1};user id={2}; password={3}; charset=utf8; convertzerodatetime=true;", server, port, username, password );
 
-            DataTable Razor_Database_Names = new DataTable();
-
             using ( MySqlConnection conn = new MySqlConnection( connectionConfiguration ) )
             {
                 using ( MySqlCommand cmd = new MySqlCommand() )

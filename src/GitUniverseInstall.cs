@@ -39,7 +39,7 @@ namespace RazorAdministrationTool
       process.StartInfo = processInfo;
       process.Start();
       process.WaitForExit();
-      string er = process.StandardError.ReadToEnd().ToString();
+      string er = process.StandardError.ReadToEnd();
       // git writes hints and warnings to stderr as well, so only its exit code tells a failure.
       if (process.ExitCode != 0)
       {

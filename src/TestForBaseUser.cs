@@ -55,7 +55,7 @@ namespace RazorAdministrationTool
                 loginWindow.ShowDialog();
                 // Read after ShowDialog returns, so this is whatever was typed when the dialog
                 // closed.
-                rootPass = loginWindow.DatabasePassword.Text.ToString();
+                rootPass = loginWindow.DatabasePassword.Text;
                 // Connects to the mysql system database, where user accounts are managed.
                 database = "mysql";
                 MySqlConnectionStringBuilder connBuilder = new MySqlConnectionStringBuilder();

@@ -35,7 +35,7 @@ namespace RazorAdministrationTool
             // Stderr is read only after the exit; very large output could fill the pipe before
             // that happens.
             theProcess.WaitForExit();
-            string theErrorList = theProcess.StandardError.ReadToEnd().ToString();
+            string theErrorList = theProcess.StandardError.ReadToEnd();
             // git writes hints and warnings to stderr as well, so only its exit code tells a failure.
             if (theProcess.ExitCode != 0)
             {
