@@ -30,27 +30,27 @@ namespace RazorAdministrationTool
             // A 3 character key is 24 bits
             KeyCount.Text = (System.Text.Encoding.UTF8.GetByteCount(thePassKey.Text) * 8).ToString();
             // The count is in UTF-8 bytes, so a character outside ASCII adds 16 to 32 bits, not 8.
-            int i = System.Text.Encoding.UTF8.GetByteCount(thePassKey.Text) * 8;
+            int keyBits = System.Text.Encoding.UTF8.GetByteCount(thePassKey.Text) * 8;
             // Check to see if the key length is good
-            int x = 0;
-            // x stays 0 when no strength is checked, so only an empty key can match it.
+            int requiredBits = 0;
+            // requiredBits stays 0 when no strength is checked, so only an empty key can match it.
             if (Encrypt128.Checked)
             {
-                x = 128;
+                requiredBits = 128;
             }
 
             if (Encrypt192.Checked)
             {
-                x = 192;
+                requiredBits = 192;
             }
 
             if (Encrypt256.Checked)
             {
-                x = 256;
+                requiredBits = 256;
             }
             // The match must be exact; a key that runs past the length never locks, and a locked
             // box opens again only through a strength change.
-            if(i == x)
+            if(keyBits == requiredBits)
             {
                 thePassKey.Enabled = false;
                 thePassKey.ReadOnly = true;
@@ -61,8 +61,8 @@ namespace RazorAdministrationTool
 
         private void EncrytpHelp_Click(object sender, EventArgs e)
         {
-            EncryptionHelp x = new EncryptionHelp();
-            x.ShowDialog();
+            EncryptionHelp help = new EncryptionHelp();
+            help.ShowDialog();
         }
 
         private void EncryptInstall_Click(object sender, EventArgs e)
@@ -111,13 +111,13 @@ namespace RazorAdministrationTool
             }
             else
             {
-                DialogResult theDial = MessageBox.Show("Are you updating the current encryption key?", 
+                DialogResult updateAnswer = MessageBox.Show("Are you updating the current encryption key?", 
                     "Encryption Key Update Request", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if(theDial == DialogResult.Yes)
+                if(updateAnswer == DialogResult.Yes)
                 {
-                    DialogResult theDia = MessageBox.Show("Note: All servers and clients will have to be restarted to enable this key",
+                    DialogResult restartAnswer = MessageBox.Show("Note: All servers and clients will have to be restarted to enable this key",
                                             "Encryption Key Update Request", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
-                    if(theDia == DialogResult.Cancel)
+                    if(restartAnswer == DialogResult.Cancel)
                     {
                         // Cancelling the restart warning closes the dialog without writing
                         // anything.
@@ -126,9 +126,9 @@ namespace RazorAdministrationTool
                     }
                     // Reuses the id of the first row so REPLACE overwrites that row and does not
                     // add a second one.
-                    string[] strList = theResults[0].Split(',');
+                    string[] firstRow = theResults[0].Split(',');
                     sql = "REPLACE INTO encryption(id, EncryptionLength, PassPhrase) VALUES (";
-                    sql += Convert.ToInt32(strList[0]) + ", ";
+                    sql += Convert.ToInt32(firstRow[0]) + ", ";
                     sql += encryptionLength.ToString() + ", '";
                     sql += escapedPassKey + "')";
 
