@@ -17,7 +17,7 @@ namespace RazorAdministrationTool
     private string password;
     private string port;
     private string connectionString;
-    private string sslM;
+    private string sslMode;
 
     //Make the connection
     private void Connect(string database)
@@ -26,11 +26,11 @@ namespace RazorAdministrationTool
       user = "razorUser";
       password = "<db-password>";
       port = Globals.databasePort;
-      sslM = "Preferred";
+      sslMode = "Preferred";
 
       try
       {
-        connectionString = String.Format("server={0};port={1};user id={2}; password={3}; database={4}; SslMode={5}", server, port, user, password, database, sslM);
+        connectionString = String.Format("server={0};port={1};user id={2}; password={3}; database={4}; SslMode={5}", server, port, user, password, database, sslMode);
         connection = new MySqlConnection(connectionString);
       }
       catch (Exception ex)
@@ -370,7 +370,7 @@ namespace RazorAdministrationTool
       if (this.OpenConnection() == true)
       {
 
-        string[] thisThingSelect = new string[4096];
+        string[] results = new string[4096];
         //create command and assign the query and connection from the constructor
         MySqlCommand cmd = connection.CreateCommand();
         if (whereClause == null)
@@ -402,16 +402,16 @@ namespace RazorAdministrationTool
             while (dataReader.Read())
             {
               // Room for this row's values, with a null after them as callers expect.
-              if (x + dataReader.FieldCount >= thisThingSelect.Length)
-                Array.Resize(ref thisThingSelect, thisThingSelect.Length * 2);
+              if (x + dataReader.FieldCount >= results.Length)
+                Array.Resize(ref results, results.Length * 2);
 
               if (thisColumn != null)
               {
                 int i = 0;
 
-                foreach (string w in thisColumn.Split(','))
+                foreach (string column in thisColumn.Split(','))
                 {
-                  thisThingSelect[x] = Convert.ToString(dataReader.GetValue(i++));
+                  results[x] = Convert.ToString(dataReader.GetValue(i++));
                   x++;
                 }
               }
@@ -421,11 +421,11 @@ namespace RazorAdministrationTool
                 {
                   if (r == 0)
                   {
-                    thisThingSelect[x] = Convert.ToString(dataReader.GetValue(r));
+                    results[x] = Convert.ToString(dataReader.GetValue(r));
                   }
                   else
                   {
-                    thisThingSelect[x] = thisThingSelect[x] + "," + Convert.ToString(dataReader.GetValue(r));
+                    results[x] = results[x] + "," + Convert.ToString(dataReader.GetValue(r));
                   }
                 }
                 x++;
@@ -445,7 +445,7 @@ namespace RazorAdministrationTool
         }
         connection.Close();
 
-        return thisThingSelect;
+        return results;
       }
       else
       {
