@@ -103,19 +103,15 @@ namespace RazorAdministrationTool
         private string theAttribute;
         private string theValueOrState;
         private string theUsersRights;
-        /// <summary>
-        /// The field name is misspelled but only used inside this class; the public property spells
-        /// it correctly.
-        /// </summary>
-        private string theInsenstiveField;
+        private string theInsensitiveField;
         public DefineTheInsensitives(string theFormName, string theAttribute,
-            string theValueOrState, string theUsersRights, string theInsenstiveField)
+            string theValueOrState, string theUsersRights, string theInsensitiveField)
         {
             this.theFormName = theFormName;
             this.theAttribute = theAttribute;
             this.theValueOrState = theValueOrState;
             this.theUsersRights = theUsersRights;
-            this.theInsenstiveField = theInsenstiveField;
+            this.theInsensitiveField = theInsensitiveField;
         }
         public string getTheFormName
         {
@@ -139,8 +135,8 @@ namespace RazorAdministrationTool
         }
         public string getTheInsensitiveField
         {
-            get { return theInsenstiveField; }
-            set { theInsenstiveField = value; }
+            get { return theInsensitiveField; }
+            set { theInsensitiveField = value; }
         }
     }
 

@@ -33,7 +33,7 @@ namespace RazorAdministrationTool
 
                 //Import Insensitives
                 ImportInsensitiveFile ImportInsensitive = new ImportInsensitiveFile();
-                ImportInsensitive.InsenstivieFileImport(path);
+                ImportInsensitive.InsensitiveFileImport(path);
 
                 //Import Permissions
                 ImportPermissionsFile ImportPermissions = new ImportPermissionsFile();

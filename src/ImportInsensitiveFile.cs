@@ -9,7 +9,7 @@ namespace RazorAdministrationTool
     /// </summary>
     class ImportInsensitiveFile
     {
-        public void InsenstivieFileImport(string path)
+        public void InsensitiveFileImport(string path)
         {
             string formName = ConfigurationFile.FormName(path);
             int formIndex = ConfigurationFile.FormIndex(formName);

@@ -77,8 +77,8 @@ namespace RazorAdministrationTool
                     mysqlCommand += MySqlHelper.EscapeString(lineParsed[1]) + "', '";
                     // The short name is the last path part, e.g. "C:\Univ\Sales.unv" gives
                     // "Sales.unv".
-                    string insert = Path.GetFileName(lineParsed[1]);
-                    mysqlCommand += MySqlHelper.EscapeString(insert) + "', ";
+                    string shortName = Path.GetFileName(lineParsed[1]);
+                    mysqlCommand += MySqlHelper.EscapeString(shortName) + "', ";
                     // Every imported universe is stored with type 2.
                     mysqlCommand += "2)";
                     send.Insert("rz_RazorUniverses", mysqlCommand);
