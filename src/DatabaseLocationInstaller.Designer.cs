@@ -59,7 +59,7 @@ namespace RazorAdministrationTool
         protected override void OnBeforeInstall(IDictionary savedState)
         {
             base.OnBeforeInstall(savedState);
-            string sendmessage = Context.Parameters["INSTALLMARIADB"];
+            string installMariaDB = Context.Parameters["INSTALLMARIADB"];
             if (Context.Parameters["INSTALLGIT"].Contains("1"))
             {
 
@@ -80,7 +80,7 @@ namespace RazorAdministrationTool
                     process.WaitForExit();
                 }
             }
-            if (sendmessage.Contains("1"))
+            if (installMariaDB.Contains("1"))
             {
 
 
@@ -103,15 +103,15 @@ namespace RazorAdministrationTool
 
         protected override void OnAfterInstall(System.Collections.IDictionary savedState)
         {
-            string svr = Context.Parameters["DATABASESERVER"];
-            string bms = Context.Parameters["DATABASEPORT"];
+            string server = Context.Parameters["DATABASESERVER"];
+            string port = Context.Parameters["DATABASEPORT"];
 
             base.OnAfterInstall(savedState);
             RegistryKey key, registryDBLocation;
             key = Registry.LocalMachine.CreateSubKey(@"Software\WOW6432Node\Example Vendor");
             registryDBLocation = Registry.LocalMachine.CreateSubKey(@"Software\WOW6432Node\Example Vendor\ServerDatabaseLocation");
-            registryDBLocation.SetValue("ServerDatabase", svr);
-            registryDBLocation.SetValue("databasePort", bms);
+            registryDBLocation.SetValue("ServerDatabase", server);
+            registryDBLocation.SetValue("databasePort", port);
             registryDBLocation.Close();
             key.Close();
         }
