@@ -307,9 +307,9 @@ namespace RazorAdministrationTool
         private void userID_Leave(object sender, EventArgs e)
         {
             DatabaseConnect databaseConnect = new DatabaseConnect();
-            var test = databaseConnect
+            var storedPassword = databaseConnect
                 .Select("rz_LoginData", "userInfo", "Passwd", "WHERE UserID='" + MySqlHelper.EscapeString(userID.Text) + "'");
-                if(test[0] != null)
+                if(storedPassword[0] != null)
                 {
                     var updateAlert = MessageBox.Show("Are you updating information for ths user?", "This user already exists.", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (updateAlert == DialogResult.Yes)

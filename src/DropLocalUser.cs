@@ -23,14 +23,14 @@ namespace RazorAdministrationTool
 
         public void RefreshUsers()
         {
-            var dropUser=new DatabaseConnect();
-            string[] whichUser = dropUser.Select("rz_LoginData", "userInfo", "userID", "WHERE RazorGroup <> 'Admin'");
-            whichUser = whichUser.Where(c => c != null).ToArray(); // eliminate the null values
+            var database=new DatabaseConnect();
+            string[] users = database.Select("rz_LoginData", "userInfo", "userID", "WHERE RazorGroup <> 'Admin'");
+            users = users.Where(c => c != null).ToArray(); // eliminate the null values
             try
             {
-                if (whichUser[0] != null)
+                if (users[0] != null)
                 {
-                    foreach (string record in whichUser)
+                    foreach (string record in users)
                     {
                         if (record == null)
                             break;

@@ -39,13 +39,13 @@ namespace RazorAdministrationTool
       process.StartInfo = processInfo;
       process.Start();
       process.WaitForExit();
-      string er = process.StandardError.ReadToEnd();
+      string errors = process.StandardError.ReadToEnd();
       // git writes hints and warnings to stderr as well, so only its exit code tells a failure.
       if (process.ExitCode != 0)
       {
         MessageBox.Show("There was an error when Intitializing the Git Repository." + Environment.NewLine +
                         "Please delete the Directory created and report this error to Razor Support." + Environment.NewLine
-        + er, "Can not create Git data structure", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        + errors, "Can not create Git data structure", MessageBoxButtons.OK, MessageBoxIcon.Error);
         process.Dispose();
         return;
       }
@@ -58,11 +58,11 @@ namespace RazorAdministrationTool
 
       process.Start();
       process.WaitForExit();
-      er = process.StandardError.ReadToEnd();
+      errors = process.StandardError.ReadToEnd();
 
       output = process.StandardOutput.ReadToEnd();
       if (process.ExitCode != 0)
-        MessageBox.Show("There was an error when setting the Git user email." + Environment.NewLine + er,
+        MessageBox.Show("There was an error when setting the Git user email." + Environment.NewLine + errors,
                         "Can not set the Git user email", MessageBoxButtons.OK, MessageBoxIcon.Error);
       process.Dispose();
     }

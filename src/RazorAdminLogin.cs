@@ -22,11 +22,11 @@ namespace RazorAdministrationTool
       }
       DatabaseConnect thisConnect = new DatabaseConnect();
 
-      string thisHash = thisConnect.Select("rz_LoginData", "userInfo", "Passwd", "WHERE UserID='" + MySqlHelper.EscapeString(UserLogin.Text) + "'")[0];
+      string storedHash = thisConnect.Select("rz_LoginData", "userInfo", "Passwd", "WHERE UserID='" + MySqlHelper.EscapeString(UserLogin.Text) + "'")[0];
       string hash = MD5Generator.GetMd5Hash(MD5.Create(), UserPassword.Text);
 
       StringComparer comparer = StringComparer.OrdinalIgnoreCase;
-      if (0 != comparer.Compare(hash, thisHash))
+      if (0 != comparer.Compare(hash, storedHash))
       {
         MessageBox.Show("Either UserID or Password are incorrect.\nPlease provide UserName and Password");
         UserPassword.Text = String.Empty;
