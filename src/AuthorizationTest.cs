@@ -64,10 +64,10 @@ namespace RazorAdministrationTool
                          MessageBoxButtons.YesNo,
                          MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    DatabaseConnect dbConnectorADUpdate = new DatabaseConnect();
-                    string strAD = "REPLACE INTO authentication (Mode, LDAPServer, LDAPPort, LDAPContainer) VALUES (";
-                    strAD = strAD + "2 , '" + MySqlHelper.EscapeString(theServer) + "', " + thePort + ", '" + MySqlHelper.EscapeString(theOu) + "')";
-                    dbConnectorADUpdate.Update("rz_LoginData", strAD);
+                    DatabaseConnect dbConnectorLDAPUpdate = new DatabaseConnect();
+                    string strLDAP = "REPLACE INTO authentication (Mode, LDAPServer, LDAPPort, LDAPContainer) VALUES (";
+                    strLDAP = strLDAP + "2 , '" + MySqlHelper.EscapeString(theServer) + "', " + thePort + ", '" + MySqlHelper.EscapeString(theOu) + "')";
+                    dbConnectorLDAPUpdate.Update("rz_LoginData", strLDAP);
                 }
                 
             }

@@ -111,8 +111,8 @@ namespace RazorAdministrationTool
                             cmd.Connection = conn;
                             cmd.CommandText = "show databases;";
 
-                            MySqlDataAdapter bladapter = new MySqlDataAdapter( cmd );
-                            bladapter.Fill( Database_Names );
+                            MySqlDataAdapter adapter = new MySqlDataAdapter( cmd );
+                            adapter.Fill( Database_Names );
 
                             //
                             // get backups for all named databases in the database

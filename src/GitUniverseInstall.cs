@@ -12,7 +12,7 @@ namespace RazorAdministrationTool
 
       ProcessStartInfo processInfo = new ProcessStartInfo();
       Process process = new Process();
-      string pathToFile = null;
+      string command = null;
 
 
 
@@ -23,19 +23,19 @@ namespace RazorAdministrationTool
 
       if (OSType.IsLinux == false)
       {
-        pathToFile = "C:\\\\Program Files\\\\Git\\\\bin\\\\git";
+        command = "C:\\\\Program Files\\\\Git\\\\bin\\\\git";
       }
       else
       {
-        pathToFile = "git";
+        command = "git";
       }
 
-      processInfo.FileName = pathToFile;
+      processInfo.FileName = command;
 
-      pathToFile = " init \"" + (theDirectory + "/" + theLocation + "/" + theClient + theGroup).Replace("\"", "") + "\"";
+      command = " init \"" + (theDirectory + "/" + theLocation + "/" + theClient + theGroup).Replace("\"", "") + "\"";
 
 
-      processInfo.Arguments = pathToFile;
+      processInfo.Arguments = command;
       process.StartInfo = processInfo;
       process.Start();
       process.WaitForExit();
@@ -52,9 +52,9 @@ namespace RazorAdministrationTool
 
       string output = process.StandardOutput.ReadToEnd();
 
-      pathToFile = " config --global user.email \"" + (gitAdminEmail + "").Replace("\"", "") + "\"";
+      command = " config --global user.email \"" + (gitAdminEmail + "").Replace("\"", "") + "\"";
 
-      processInfo.Arguments = pathToFile;
+      processInfo.Arguments = command;
 
       process.Start();
       process.WaitForExit();

@@ -63,8 +63,8 @@ namespace RazorAdministrationTool
                         cmd.Connection = conn;
                         cmd.CommandText = "show databases;";
 
-                        MySqlDataAdapter bladapter = new MySqlDataAdapter( cmd );
-                        bladapter.Fill( Database_Names );
+                        MySqlDataAdapter adapter = new MySqlDataAdapter( cmd );
+                        adapter.Fill( Database_Names );
 
                         foreach ( DataRow row in Database_Names.Rows )
                         {
